@@ -1070,28 +1070,4 @@ namespace PileManagerClient
 
         }
     }
-
-
-    /// <summary>
-    /// Carries the selected pile and the compaction start row id to the form's listeners.
-    /// </summary>
-    public class SelectedPileInfoViewModelEventArg : EventArgs
-    {
-        public SelectedPileInfoViewModelEventArg(PileViewModel pileViewModel, int rowID)
-        {
-            SelectedPileInfoViewModel = pileViewModel;
-            RowID = rowID;
-        }
-
-        public PileViewModel SelectedPileInfoViewModel
-        {
-            get;
-            private set;
-        }
-        public int RowID
-        {
-            get;
-            private set;
-        }
-    }
 }

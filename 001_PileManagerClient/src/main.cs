@@ -12,7 +12,6 @@ using RDLCPrinter;
 using PileManagerClient.Enum;
 using PileManagerClient.DataModel;
 using PileManagerClient.DataAccess;
-using PileManagerClient.Factory;
 using PileManagerClient.Tool;
 using PileTool.Tool;
 using PileTool.DataModel;

@@ -1147,7 +1147,7 @@ namespace PileManagerClient.Excel
         }
         private void UpdateValue(Worksheet workSheet, Cell cell, double value)
         {
-            cell.CellValue = new CellValue(DoubleValue.FromDouble(value));
+            cell.CellValue = new CellValue(value);
             cell.DataType = new EnumValue<CellValues>(CellValues.Number);
         }
 

@@ -124,6 +124,11 @@ namespace PileManagerClient.Tool
         public bool CasingUsed { get; set; } = false;
 
         /// <summary>
+        /// 桩型
+        /// </summary>
+        public bool PileType { get; set; } = false;
+
+        /// <summary>
         /// 收缩比
         /// </summary>
         public double ShrinkRatio { get; set; } = 0.8;
