@@ -114,8 +114,8 @@ namespace PileManagerClient
             PileTool.Tool.UITool uitool = new PileTool.Tool.UITool();
 
             // The culture is switched before resources are applied, so the text follows the
-            // configured language.
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(LanguageStr);
+            // configured language ("CN" names no culture of its own).
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(ChineseLanguage ? "zh-CN" : LanguageStr);
 
             uitool.ApplyResource(this);
         }
@@ -857,9 +857,8 @@ namespace PileManagerClient
             List<GatherDataDataModel> gatherDataDataModelListPile = new List<GatherDataDataModel>();
             List<GatherDataDataModel> gatherCasingDataModelList = new List<GatherDataDataModel>();
             double sf=0;
-            // The main table is read through the accessor kept from the constructor, not one
-            // opened on filePath.
-            gatherDataDataModelList = gatherDataDataAccess.GetTableData(tableName, DataFixTag);
+            // The main table is read from the pile's own record file.
+            gatherDataDataModelList = PointInfoDataAccessFactory.GetPointInfoDataAccess(FileSuffix, filePath).GetTableData(tableName, DataFixTag);
             int maxRowID = 1;
             int maxAddCount = 0;
      

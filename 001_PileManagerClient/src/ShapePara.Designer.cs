@@ -104,7 +104,7 @@ namespace PileManagerClient
             // NumShrinkRatio
             // 
             this.NumShrinkRatio.DecimalPlaces = 2;
-            this.NumShrinkRatio.Increment = new decimal(new int[] {1, 0, 0, 2});
+            this.NumShrinkRatio.Increment = new decimal(new int[] {1, 0, 0, 131072});
             this.NumShrinkRatio.Location = new System.Drawing.Point(150, 76);
             this.NumShrinkRatio.Maximum = new decimal(new int[] {10, 0, 0, 0});
             this.NumShrinkRatio.Name = "NumShrinkRatio";
@@ -122,7 +122,7 @@ namespace PileManagerClient
             // NumExtendRatio
             // 
             this.NumExtendRatio.DecimalPlaces = 2;
-            this.NumExtendRatio.Increment = new decimal(new int[] {1, 0, 0, 2});
+            this.NumExtendRatio.Increment = new decimal(new int[] {1, 0, 0, 131072});
             this.NumExtendRatio.Location = new System.Drawing.Point(150, 104);
             this.NumExtendRatio.Maximum = new decimal(new int[] {10, 0, 0, 0});
             this.NumExtendRatio.Name = "NumExtendRatio";
@@ -140,7 +140,7 @@ namespace PileManagerClient
             // NumPointDistances
             // 
             this.NumPointDistances.DecimalPlaces = 2;
-            this.NumPointDistances.Increment = new decimal(new int[] {1, 0, 0, 2});
+            this.NumPointDistances.Increment = new decimal(new int[] {1, 0, 0, 131072});
             this.NumPointDistances.Location = new System.Drawing.Point(150, 132);
             this.NumPointDistances.Maximum = new decimal(new int[] {10, 0, 0, 0});
             this.NumPointDistances.Name = "NumPointDistances";
@@ -158,7 +158,7 @@ namespace PileManagerClient
             // NumWeight1
             // 
             this.NumWeight1.DecimalPlaces = 2;
-            this.NumWeight1.Increment = new decimal(new int[] {1, 0, 0, 2});
+            this.NumWeight1.Increment = new decimal(new int[] {1, 0, 0, 131072});
             this.NumWeight1.Location = new System.Drawing.Point(150, 160);
             this.NumWeight1.Maximum = new decimal(new int[] {1, 0, 0, 0});
             this.NumWeight1.Name = "NumWeight1";
@@ -176,7 +176,7 @@ namespace PileManagerClient
             // NumWeight2
             // 
             this.NumWeight2.DecimalPlaces = 2;
-            this.NumWeight2.Increment = new decimal(new int[] {1, 0, 0, 2});
+            this.NumWeight2.Increment = new decimal(new int[] {1, 0, 0, 131072});
             this.NumWeight2.Location = new System.Drawing.Point(150, 188);
             this.NumWeight2.Maximum = new decimal(new int[] {1, 0, 0, 0});
             this.NumWeight2.Name = "NumWeight2";
@@ -194,7 +194,7 @@ namespace PileManagerClient
             // NumK6Para
             // 
             this.NumK6Para.DecimalPlaces = 2;
-            this.NumK6Para.Increment = new decimal(new int[] {1, 0, 0, 2});
+            this.NumK6Para.Increment = new decimal(new int[] {1, 0, 0, 131072});
             this.NumK6Para.Location = new System.Drawing.Point(150, 216);
             this.NumK6Para.Maximum = new decimal(new int[] {10, 0, 0, 0});
             this.NumK6Para.Name = "NumK6Para";

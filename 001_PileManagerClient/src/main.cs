@@ -984,11 +984,11 @@ namespace PileManagerClient
             List<StatisticDataModel> MyStatisticDatas = new List<StatisticDataModel>();
             foreach (var dt in this.sqliteFileList)
             {
-                GatherDataDataAccess PrintAllDataAccess = new GatherDataDataAccess(dt.FilePath);
-
                 foreach (var pv in dt.PileList)
                 {
                     string dataName = pv.PileName;
+                    // Each pile is read from its own record file.
+                    GatherDataDataAccess PrintAllDataAccess = new GatherDataDataAccess(pv.PileFilePath);
 
                     StatisticPileDataModel dataStatistic = new StatisticPileDataModel();
 

@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace PileManagerClient.Tests
+{
+    /// <summary>
+    /// Writes record files (.db, one table per pile) as the rigs do, and runs each test in a
+    /// working directory of its own holding the program's Report\ folder and templates.
+    /// </summary>
+    public static class RecordFile
+    {
+        public class Row
+        {
+            public int RowId;
+            public DateTime Time;
+            public double Depth, Current, SandFlow, Energy, PileHead;
+            public int MsState;
+        }
+
+        /// <summary>
+        /// A pile sunk at 0.1 m a row to maxDepth (state 0), then lifted (state 1), one row a
+        /// second, with rising fill and energy.
+        /// </summary>
+        public static List<Row> Pile(DateTime start, int rows, double maxDepth)
+        {
+            List<Row> list = new List<Row>();
+            for (int i = 0; i < rows; i++)
+            {
+                bool sinking = i < rows / 2;
+                list.Add(new Row
+                {
+                    RowId = i + 1,
+                    Time = start.AddSeconds(i),
+                    Depth = sinking ? maxDepth * i / (rows / 2) : maxDepth * (rows - i) / (rows - rows / 2),
+                    Current = sinking ? 120 + i % 7 : 160 + i % 5,
+                    SandFlow = 6.0 * i / rows,
+                    Energy = 0.5 * i,
+                    MsState = sinking ? 0 : 1
+                });
+            }
+            return list;
+        }
+
+        public static void Write(string path, string table, IEnumerable<Row> rows)
+        {
+            using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + path))
+            {
+                connection.Open();
+                SQLiteCommand create = connection.CreateCommand();
+                create.CommandText = "create table \"" + table + "\" (rowId INT, recDate VARCHAR(255), recTime VARCHAR(255), current FLOAT, depth FLOAT, sandFlow FLOAT, pointNo VARCHAR(255), zoneNo VARCHAR(255), currentTime INT, msState INT, msCurrent FLOAT, designDepth FLOAT, NCoordinate VARCHAR(255), ECoordinate VARCHAR(255), addCount INT, Wflow FLOAT, Aflow FLOAT, WPressure FLOAT, AflowTotal FLOAT, compactionDepth FLOAT, depthMax FLOAT, totalTimes INT, remainTimes INT, LZType INT, LZSTART INT, lzts INT, GPSN FLOAT, GPSE FLOAT, PileHead FLOAT, stoneDensity FLOAT, compactedDensity FLOAT, IntoForce FLOAT, MainForce FLOAT, PileCode VARCHAR(255), machineNo VARCHAR(255), vibroSpeed FLOAT, vibroAccelerate FLOAT, power FLOAT, energy FLOAT)";
+                create.ExecuteNonQuery();
+                string[] names = table.Split('_');
+                foreach (Row row in rows)
+                {
+                    SQLiteCommand insert = connection.CreateCommand();
+                    insert.CommandText = "insert into \"" + table + "\" values (@rowId, @recDate, @recTime, @current, @depth, @sandFlow, @pointNo, @zoneNo, @currentTime, @msState, 0, 12, '3456789.12', '512345.67', 1, 3.5, 5, 0.4, 0.1, 0, 12, 10, 5, 0, 0, 0, 3456789.5, 512345.5, @pileHead, 1.6, 2.0, 1, 5, @pointNo, 'M-07', 0.5, 0.1, 75, @energy)";
+                    insert.Parameters.AddWithValue("@rowId", row.RowId);
+                    insert.Parameters.AddWithValue("@recDate", row.Time.ToString("yyyy-MM-dd"));
+                    insert.Parameters.AddWithValue("@recTime", row.Time.ToString("HH:mm:ss.fff"));
+                    insert.Parameters.AddWithValue("@current", row.Current);
+                    insert.Parameters.AddWithValue("@depth", row.Depth);
+                    insert.Parameters.AddWithValue("@sandFlow", row.SandFlow);
+                    insert.Parameters.AddWithValue("@pointNo", names[names.Length - 1]);
+                    insert.Parameters.AddWithValue("@zoneNo", names[0]);
+                    insert.Parameters.AddWithValue("@currentTime", (int)(row.Time - new DateTime(1970, 1, 1)).TotalSeconds);
+                    insert.Parameters.AddWithValue("@msState", row.MsState);
+                    insert.Parameters.AddWithValue("@pileHead", row.PileHead);
+                    insert.Parameters.AddWithValue("@energy", row.Energy);
+                    insert.ExecuteNonQuery();
+                }
+            }
+        }
+
+        /// <summary>
+        /// A fresh working directory with the program's Report\ folder and templates, made the
+        /// current one, as the program runs from its output folder.
+        /// </summary>
+        public static string WorkingDirectory()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "pmc-" + Guid.NewGuid().ToString("N"));
+            string output = AppDomain.CurrentDomain.BaseDirectory;
+            Directory.CreateDirectory(Path.Combine(dir, "Report"));
+            foreach (string file in Directory.GetFiles(Path.Combine(output, "Report")))
+                File.Copy(file, Path.Combine(dir, "Report", Path.GetFileName(file)));
+            foreach (string file in Directory.GetFiles(output, "*.xls*"))
+                File.Copy(file, Path.Combine(dir, Path.GetFileName(file)));
+            Environment.CurrentDirectory = dir;
+            Properties.Settings.Default["ExportExcelFilePath"] = Path.Combine(dir, "out");
+            return dir;
+        }
+    }
+}
