@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -92,6 +95,34 @@ namespace PileManagerClient.Tests
             Environment.CurrentDirectory = dir;
             Properties.Settings.Default["ExportExcelFilePath"] = Path.Combine(dir, "out");
             return dir;
+        }
+    
+        /// <summary>
+        /// Runs the action and answers each message box it shows with OK; returns their texts.
+        /// </summary>
+        public static List<string> AnsweringMessageBoxes(Action action)
+        {
+            List<string> texts = new List<string>();
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box));
+                    box.DialogResult = DialogResult.OK;
+                    box.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+            }
+            return texts;
         }
     }
 }

@@ -1,0 +1,150 @@
+using DocumentFormat.OpenXml.Packaging;
+using ExcelToAccess.Excel;
+using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
+using PileManagerClient.DataAccess;
+using PileManagerClient.DataModel;
+using PileManagerClient.Excel;
+using PileManagerClient.Tool;
+using PileManagerClient.ViewModel;
+using PublicTool;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using Xunit;
+
+namespace PileManagerClient.Tests
+{
+    public class ExportTests
+    {
+        private static readonly DateTime Day = new DateTime(2026, 12, 1, 8, 0, 0);
+
+        [Fact]
+        public void StatisticsExportWritesOneRowPerPileOfEveryOpenedFile()
+        {
+            string dir = RecordFile.WorkingDirectory();
+            RecordFile.Write(Path.Combine(dir, "site1.db"), "A1_P12", RecordFile.Pile(Day, 40, 5));
+            RecordFile.Write(Path.Combine(dir, "site2.db"), "B2_P7", RecordFile.Pile(Day.AddDays(1), 30, 4));
+            List<ExcelFileInfoViewModel> files = new[] { "site1.db", "site2.db" }
+                .Select(n => new ExcelFileInfoViewModel { FilePath = Path.Combine(dir, n), FileName = n }).ToList();
+            new PileInfoView(files, 1, new ShapeParaConfig(), false).Dispose();
+            main mainForm = new main();
+            typeof(main).GetField("sqliteFileList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(mainForm, files);
+
+            typeof(main).GetMethod("MenuItemEnStatistic_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mainForm, new object[] { null, EventArgs.Empty });
+
+            string workbook = Path.Combine(dir, "out", DateTime.Now.ToString("yyyy-MM-dd"), "Daily Summary " + DateTime.Now.ToString("yyyMMdd") + ".xlsx");
+            ISheet sheet = null;
+            for (int i = 0; i < 100 && (sheet == null || sheet.GetRow(3)?.GetCell(1)?.StringCellValue != "A1_P12"); i++)
+            {
+                Thread.Sleep(100);
+                try
+                {
+                    using (FileStream fs = new FileStream(workbook, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                        sheet = new XSSFWorkbook(fs).GetSheetAt(0);
+                }
+                catch (IOException) { }
+            }
+            Assert.Equal(new[] { 1.0, 2.0 }, new[] { 2, 3 }.Select(r => sheet.GetRow(r).GetCell(0).NumericCellValue));
+            Assert.Equal("B2_P7", sheet.GetRow(2).GetCell(1).StringCellValue);
+            Assert.Equal("A1_P12", sheet.GetRow(3).GetCell(1).StringCellValue);
+            Assert.Equal("2026/12/02", sheet.GetRow(2).GetCell(2).StringCellValue);
+            Assert.Equal("08:00:00", sheet.GetRow(3).GetCell(4).StringCellValue);
+            Assert.Equal("08:00:39", sheet.GetRow(3).GetCell(5).StringCellValue);
+            double length = new GatherDataDataAccess(Path.Combine(dir, "site1.db")).GetTableData("A1_P12", true).Max(r => r.depth);
+            Assert.Equal(Math.Round(length, 2), sheet.GetRow(3).GetCell(6).NumericCellValue, 6);
+        }
+
+        [Fact]
+        public void PileWorkbookHoldsTheRecordRowsAndTheDesignPlan()
+        {
+            string dir = RecordFile.WorkingDirectory();
+            string db = Path.Combine(dir, "site1.db");
+            RecordFile.Write(db, "A1_P12", RecordFile.Pile(Day, 20, 5));
+            GatherDataDataAccess access = new GatherDataDataAccess(db);
+            PileViewModel pile = new PileViewModel { PileName = "A1_P12" };
+            access.GatherData2ViewData(pile, access.GetTableData("A1_P12", true), 2);
+            List<PointInfoDataModel> plan = new List<PointInfoDataModel> { new PointInfoDataModel { TopElevation = 3.5, BottomElevation = -8, DesTopLevel = 2 } };
+
+            try
+            {
+                new GenerateExcelReport().ExportGatherData(pile, 2, plan);
+            }
+            catch (Win32Exception)
+            {
+                // Opening the written workbook with the desktop's application; Mono has none.
+            }
+
+            using (SpreadsheetDocument document = SpreadsheetDocument.Open(Path.Combine(dir, "out", DateTime.Now.ToString("yyyy-MM-dd"), "A1_P12.xlsx"), false))
+            {
+                var data = document.WorkbookPart.WorksheetParts.Last().Worksheet.Descendants<DocumentFormat.OpenXml.Spreadsheet.Cell>().ToDictionary(c => c.CellReference.Value);
+                Assert.Equal("01/12/2026", data["A12"].CellValue.Text);
+                Assert.Equal(pile.SourceGatherDataList[2].current, double.Parse(data["D13"].CellValue.Text), 6);
+                Assert.Equal(3.5 - pile.SourceGatherDataList[2].depth, double.Parse(data["E13"].CellValue.Text), 6);
+                Assert.Equal("2", data["C12"].CellValue.Text);
+                Assert.Equal("B12", data["S12"].CellFormula.Text);
+                Assert.False(data.ContainsKey("A22"));
+                var header = document.WorkbookPart.WorksheetParts.Skip(1).First().Worksheet.Descendants<DocumentFormat.OpenXml.Spreadsheet.Cell>().ToDictionary(c => c.CellReference.Value);
+                Assert.Equal("A1-P12", header["D9"].CellValue.Text);
+                Assert.Equal("-8", header["G12"].CellValue.Text);
+            }
+        }
+
+        [Fact]
+        public void DesignPlanReaderSkipsRowsWithoutAPoint()
+        {
+            string dir = RecordFile.WorkingDirectory();
+            string path = Path.Combine(dir, "plan.xlsx");
+            XSSFWorkbook workbook = new XSSFWorkbook();
+            ISheet sheet = workbook.CreateSheet("Plan");
+            string[][] rows =
+            {
+                new[] { "PointFull", "NCoordinate", "ECoordinate", "TopElevation", "BottomElevation", "Remark" },
+                new[] { "A1-P12", "3456789.12", "512345.67", "3.5", "-8" },
+                new[] { "", "1", "2", "3", "4" },
+                new[] { "A1-P13", "3456790.5", "512346", "3.4", "-7.5" }
+            };
+            for (int r = 0; r < rows.Length; r++)
+                for (int c = 0; c < rows[r].Length; c++)
+                {
+                    ICell cell = (sheet.GetRow(r) ?? sheet.CreateRow(r)).CreateCell(c);
+                    if (r > 0 && c > 2 && rows[r][c] != "") cell.SetCellValue(double.Parse(rows[r][c])); else cell.SetCellValue(rows[r][c]);
+                }
+            using (FileStream fs = File.Create(path))
+                workbook.Write(fs);
+
+            List<PointInfoDataModel> points = new ExcelTool().ReadExcelFile(path);
+
+            Assert.Equal(new[] { "A1-P12", "A1-P13" }, points.Select(p => p.PointFull));
+            Assert.Equal("3456789.12", points[0].NCoordinate);
+            Assert.Equal(-7.5, points[1].BottomElevation);
+            Assert.Equal(3.4, points[1].TopElevation);
+        }
+
+        [Fact]
+        public void BrokenRelationshipTargetIsRewrittenSoThePackageOpens()
+        {
+            string dir = RecordFile.WorkingDirectory();
+            string path = Path.Combine(dir, "broken.xlsx");
+            File.Copy(Path.Combine(dir, "recTemplate.xlsx"), path);
+            using (ZipArchive zip = ZipFile.Open(path, ZipArchiveMode.Update))
+            {
+                ZipArchiveEntry rels = zip.GetEntry("xl/worksheets/_rels/sheet1.xml.rels") ?? zip.CreateEntry("xl/worksheets/_rels/sheet1.xml.rels");
+                using (StreamWriter writer = new StreamWriter(rels.Open()))
+                    writer.Write("<?xml version=\"1.0\" encoding=\"UTF-8\"?><Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId9\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/hyperlink\" Target=\"http://[broken\" TargetMode=\"External\"/></Relationships>");
+            }
+            Assert.ThrowsAny<Exception>(() => SpreadsheetDocument.Open(path, false).Dispose());
+
+            using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
+                UriFixer.FixInvalidUri(fs, broken => new Uri("http://broken-link/"));
+
+            using (SpreadsheetDocument document = SpreadsheetDocument.Open(path, false))
+                Assert.Equal(3, document.WorkbookPart.WorksheetParts.Count());
+        }
+    }
+}
