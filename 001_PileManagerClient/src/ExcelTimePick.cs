@@ -21,7 +21,6 @@ namespace PileManagerClient
         private readonly bool ChineseLanguage;
         private readonly bool Landscape;
         private readonly Enums.ReportPageEnum ReportPage;
-        private ShapeParaConfig ParaDatas;
 
         public ExcelTimePick(List<ExcelFileInfoViewModel> sqliteFileList, bool chineseLanguage, bool landscape, Enums.ReportPageEnum reportPage, ShapeParaConfig shapeParaConfig)
         {
@@ -31,7 +30,6 @@ namespace PileManagerClient
             ChineseLanguage = chineseLanguage;
             Landscape = landscape;
             ReportPage = reportPage;
-            ParaDatas = shapeParaConfig;
             if (PileList.Count > 0)
             {
                 DateTimePickerFrom.Value = PileList.Min(c => c.CreateTime).Date;
