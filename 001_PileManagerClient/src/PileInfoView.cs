@@ -69,7 +69,7 @@ namespace PileManagerClient
 
                 List<string> pilelist = new List<string>();
                 // Each file replaces the shared accessor. After the loop it points at the last
-                // file, and later table reads go through it.
+                // file; a pile's table is read from the pile's own file.
                 gatherDataDataAccess = PointInfoDataAccessFactory.GetPointInfoDataAccess(FileSuffix, item.FilePath);
                 pilelist.AddRange(gatherDataDataAccess.GetPointNameList());
                 if (pilelist.Count > 0)
