@@ -13,13 +13,13 @@ using System.Linq;
 namespace System.Windows.Forms.DataVisualization.Charting
 {
     public enum AxisType { Primary, Secondary }
-    public enum ChartDashStyle { NotSet, Dash, DashDot, DashDotDot, Dot, Solid }
+    public enum ChartDashStyle { NotSet, DashDot, Dot }
     public enum ChartValueType { Auto, Double }
     public enum DateTimeIntervalType { Auto, Number }
-    public enum Docking { Top, Right, Bottom, Left }
+    public enum Docking { Right, Bottom }
     public enum GradientStyle { None, LeftRight }
     public enum IntervalAutoMode { FixedCount, VariableCount }
-    public enum LabelCalloutStyle { Underlined, Box, None }
+    public enum LabelCalloutStyle { Underlined, Box }
     public enum SeriesChartType { Line, FastLine, StepLine }
 
     public class NamedCollection<T> : Collection<T>
