@@ -60,10 +60,9 @@ namespace PileManagerClient
             ParaDatas = shapeParaConfig;
             this.ChineseLanguage = ChineseLanguage;
 
-            // The file type is taken from the text after the first dot in the first file's name.
-            // All files are read with that access type, and a name with more dots gives only the
-            // middle part.
-            this.FileSuffix = SqliteFileList[0].FileName.Split('.')[1];
+            // The file type is taken from the first file's extension. All files are read with that
+            // access type.
+            this.FileSuffix = Path.GetExtension(SqliteFileList[0].FileName).TrimStart('.');
             foreach (var item in SqliteFileList)
             {
 
@@ -253,7 +252,7 @@ namespace PileManagerClient
                 AirChart2.Series["PenetrateAirFlow"].Points.DataBind(PenetrationgatherDataViewModelList, "Time", "Aflow", "ToolTip=AirFlowToolTipString");
                 AirChart2.Series["CompactAirFlow"].Points.DataBind(CompactiongatherDataViewModelList, "Time", "Aflow", "ToolTip=AirFlowToolTipString");
                 AirChart2.Series["PenetrateAirConsumption"].Points.DataBind(PenetrationgatherDataViewModelList, "Time", "AflowTotal", "ToolTip=AirFlowTotalToolTipString");
-                AirChart2.Series["CompactAirConsumption"].Points.DataBind(CompactiongatherDataViewModelList, "Time", "AflowTotal", "ToolTip=AirFlowToolTipString");
+                AirChart2.Series["CompactAirConsumption"].Points.DataBind(CompactiongatherDataViewModelList, "Time", "AflowTotal", "ToolTip=AirFlowTotalToolTipString");
                 AirChart2.ChartAreas[0].AxisX.Maximum = (int)(gatherDataViewModelList.Last().Time / 5) * 5 + 5;
 
                 WaterChart2.Series["PenetrateWaterFlow"].Points.DataBind(PenetrationgatherDataViewModelList, "Time", "Wflow", "ToolTip=WaterFlowToolTipString");
@@ -286,7 +285,8 @@ namespace PileManagerClient
                 CompactionEnergyLabel.Text = LiftUpEnergyConsumption.ToString("f2") + "KW.h";
                 LabelMachine.Text = pileViewModel.machineNo;
                 // Gas and water use come from the difference between the last and first cumulative
-                // totals of the uncleaned rows. Rows trimmed from the chart still count here.
+                // totals of the uncleaned rows. Rows trimmed from the chart still count here, and
+                // casing rows carry on from the pile's totals.
                 LabelGasConsumption.Text = (pileViewModel.SourceGatherDataList.Last().AflowTotal - pileViewModel.SourceGatherDataList.First().AflowTotal).ToString("f2") + "m³";
                 LabelWaterConsumption.Text = (pileViewModel.SourceGatherDataList.Last().WflowTotal - pileViewModel.SourceGatherDataList.First().WflowTotal).ToString("f2") + "m³";
             }
@@ -295,6 +295,7 @@ namespace PileManagerClient
             // has no fill or when the theoretical radius step turns it off.
             if (ShapeShowEnable)
             {
+                Charts.Visible = true;
                 BindChartData(pileViewModel);
             }
             else
@@ -366,7 +367,7 @@ namespace PileManagerClient
                         CompactionList.Add(new GatherDataViewModel
                         {
 
-                            current = gatherDataViewModelList[i].current,
+                            current = gatherDataViewModelList[i - 1].current,
                             depth = gatherDataViewModelList[i - 1].depth,
                             Energy = gatherDataViewModelList[i - 1].Energy,
                             Power = gatherDataViewModelList[i - 1].Power,
@@ -749,6 +750,7 @@ namespace PileManagerClient
                 {
 
                     pileViewModel.PenetrationEndTime = item.recDate;  //造孔结束时间
+                    PenetrationEndRowId = item.rowId;
                     PenetrationTimes = PenetrationTimes + 1;
                     // Energy holds the running total for the last row of each phase, not a sum of
                     // rows.
@@ -910,12 +912,15 @@ namespace PileManagerClient
                     {
                         foreach (var item in gatherCasingDataModelList)
                         {
-                            // Row id, fill and add count are offset by the main table's last
-                            // values, so the cumulative series carry on instead of starting again
-                            // at zero.
+                            // Row id, fill, add count and the gas, water and energy totals are
+                            // offset by the main table's last values, so the cumulative series
+                            // carry on instead of starting again at zero.
                             item.rowId = item.rowId + maxRowID;
                             item.sandFlow = item.sandFlow + sf;
                             item.addCount = item.addCount + maxAddCount;
+                            item.AflowTotal = item.AflowTotal + gatherDataDataModelListPile.Last().AflowTotal;
+                            item.WflowTotal = item.WflowTotal + gatherDataDataModelListPile.Last().WflowTotal;
+                            item.Energy = item.Energy + gatherDataDataModelListPile.Last().Energy;
                         }
                         gatherDataDataModelListPile.AddRange(gatherCasingDataModelList);
                     }

@@ -44,7 +44,7 @@ namespace PileManagerClient
                 }
                 this.reportViewer1.LocalReport.EnableExternalImages = true;
                 //设置横版
-                this.reportViewer1.PrinterSettings.DefaultPageSettings.Landscape = true;
+                this.reportViewer1.SetPageSettings(new System.Drawing.Printing.PageSettings { Landscape = true });
                 this.currentDataSetBindingSource.DataSource = this.dataSource.SourceGatherDataList;
                 this.pileDataSetBindingSource.DataSource = this.dataSource;
             }
@@ -61,7 +61,7 @@ namespace PileManagerClient
                 }
                 this.reportViewer1.LocalReport.EnableExternalImages = true;
                 //设置横版
-                this.reportViewer1.PrinterSettings.DefaultPageSettings.Landscape = true;
+                this.reportViewer1.SetPageSettings(new System.Drawing.Printing.PageSettings { Landscape = true });
                 this.currentDataSetBindingSource.DataSource = this.dataSource.SourceGatherDataList;
                 this.pileDataSetBindingSource.DataSource = this.dataSource;
             }
@@ -79,7 +79,7 @@ namespace PileManagerClient
                 this.reportViewer1.LocalReport.EnableExternalImages = true;
 
                 //设置横版
-                this.reportViewer1.PrinterSettings.DefaultPageSettings.Landscape = true;
+                this.reportViewer1.SetPageSettings(new System.Drawing.Printing.PageSettings { Landscape = true });
                 this.currentDataSetBindingSource.DataSource = this.dataSource.SourceGatherDataList;
                 this.pileDataSetBindingSource.DataSource = this.dataSource;
             }
@@ -96,7 +96,7 @@ namespace PileManagerClient
                 }
                 this.reportViewer1.LocalReport.EnableExternalImages = true;
                 //设置横版
-                this.reportViewer1.PrinterSettings.DefaultPageSettings.Landscape = true;
+                this.reportViewer1.SetPageSettings(new System.Drawing.Printing.PageSettings { Landscape = true });
                 this.currentDataSetBindingSource.DataSource = this.dataSource.SourceGatherDataList;
                 this.pileDataSetBindingSource.DataSource = this.dataSource;
 

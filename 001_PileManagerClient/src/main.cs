@@ -332,6 +332,8 @@ namespace PileManagerClient
 
             Task.Run(() =>
             {
+              try
+              {
                 // The pause comes before any file work, so the progress dialog opened by
                 // ShowDialog below is up before the export starts raising progress events.
                 Thread.Sleep(500);
@@ -402,10 +404,16 @@ namespace PileManagerClient
                 // This runs on a worker thread; the progress and completion handlers it raises
                 // must marshal to the UI thread, as the completion handler does through Invoke.
                 ExportReport.ExportGatherData(mainFormPileViewModel, shapeParaConfig.DataOutputInterval, MethodParametersAll);
+              }
+              catch (Exception exception)
+              {
+                  MessageBox.Show(exception.Message);
+                  GenerateExcelReport1_ProcessCompleteEvent(ExportReport, EventArgs.Empty);
+              }
             });
 
             // ShowDialog blocks this handler until the completion event closes the dialog, so the
-            // export must always raise that event or the dialog stays open.
+            // export raises that event, or a failure closes the dialog the same way.
             FinishShowTag.ShowDialog();
         }
 
@@ -453,11 +461,11 @@ namespace PileManagerClient
             }
             else
             {
-                // An empty or cancelled input box falls back to today's date as yyyyMMdd, e.g.
-                // 20240315; any other text, including the box's own prompt text, is passed through
+                // An empty or cancelled input box, or its prompt text left as it is, falls back to
+                // today's date as yyyyMMdd, e.g. 20240315; any other text is passed through
                 // unchanged.
                 string DateString = Microsoft.VisualBasic.Interaction.InputBox("请输入日期前缀", "统计信息日期前缀获取", "请在这里输入日期值", -1, -1);
-                if (string.IsNullOrEmpty(DateString))
+                if (string.IsNullOrEmpty(DateString) || DateString == "请在这里输入日期值")
                 {
                     DateString = DateTime.Now.ToString("yyyyMMdd");
                 }
@@ -582,9 +590,8 @@ namespace PileManagerClient
         {
             GatherDataDataAccess PrintAllDataAccess;
             List<PileDataExportAllInfo> PileDataExportList = new List<PileDataExportAllInfo>();
-            // The database type is taken from the first file's extension and used for every file;
-            // a name with an extra dot, e.g. a.b.db, yields "b" instead of "db".
-            string DatabaseType = sqliteFileList[0].FileName.Split('.')[1];
+            // The database type is taken from the first file's extension and used for every file.
+            string DatabaseType = Path.GetExtension(sqliteFileList[0].FileName).TrimStart('.');
             foreach (var dt in this.sqliteFileList)
             {
                 IPointInfoDataAccess gatherDataDataAccess = PointInfoDataAccessFactory.GetPointInfoDataAccess(DatabaseType, dt.FilePath);
@@ -623,10 +630,9 @@ namespace PileManagerClient
                         {
                             
                             List<GatherDataDataModel> gatherDataList = new List<GatherDataDataModel>();
-                            // The shared field is reassigned for each pile on the worker thread,
-                            // so another action reading it during the loop sees whichever pile is
-                            // current.
-                            PileViewModel4PrintAll = new PileViewModel();
+                            // Each pile gets a model of its own on this worker thread, so another
+                            // export or print running at the same time never reads it.
+                            PileViewModel PileViewModel4PrintAll = new PileViewModel();
                             PrintAllDataAccess = new GatherDataDataAccess(item.PileFilePath);
                             gatherDataList = PrintAllDataAccess.GetTableData(item.PileName, true);
                             PrintAllDataAccess.GatherData2ViewData(PileViewModel4PrintAll, gatherDataList, shapeParaConfig.DataOutputInterval);
@@ -648,13 +654,21 @@ namespace PileManagerClient
                                 }
                             }
 
+                            List<PointInfoDataModel> MethodParametersAll = new List<PointInfoDataModel>();
                             if (curveFilePaths.Count == 0)
                             {
                                 MessageBox.Show("未找到excel的施工计划表文件，请将Excel版本的施工计划表文件复制至本文件夹。本次输出无法包含设计信息。");
-                                // Without plan files each pile is skipped and the message repeats
-                                // per pile; the export below then opens an explorer window on an
-                                // empty path.
-                                continue;
+                                // Without plan files the pile is exported with a zero design row,
+                                // as the single pile export does.
+                                MethodParametersAll.Add(new PointInfoDataModel()
+                                {
+                                    NCoordinate = "0",
+                                    ECoordinate = "0",
+                                    SeabedLevel = 0,
+                                    DesBottomLevel = 0,
+                                    GroundLevel = 0,
+                                    DesTopLevel = 0
+                                });
                             }
                             else
                             {
@@ -669,7 +683,6 @@ namespace PileManagerClient
 
                                 }
                                 string SelectedPileName = item.PileName.Replace('_', '-');
-                                List<PointInfoDataModel> MethodParametersAll = new List<PointInfoDataModel>();
 
                                 MethodParametersAll = TotalMethodParameters.Where(c => c.PointFull == SelectedPileName).ToList();
                                 if (MethodParametersAll.Count == 0)
@@ -685,18 +698,18 @@ namespace PileManagerClient
                                         DesTopLevel = 0
                                     });
                                 }
-
-                                FinishShowTag.SetPageProcess(index, PileDataExportList.Count);
-                               
-                                // ExportFilePath is passed by ref so the export can report where
-                                // it wrote; the last value set is what explorer opens after the
-                                // loop.
-                                ExportReport.ExportGatherDataAll(PileViewModel4PrintAll, PileViewModel4PrintAll.DataOutputInterval, MethodParametersAll, ref ExportFilePath);
-
-                                // index only advances on a successful export, so skipped or failed
-                                // piles leave the progress count short of the total.
-                                index++;
                             }
+
+                            FinishShowTag.SetPageProcess(index, PileDataExportList.Count);
+
+                            // ExportFilePath is passed by ref so the export can report where
+                            // it wrote; the last value set is what explorer opens after the
+                            // loop.
+                            ExportReport.ExportGatherDataAll(PileViewModel4PrintAll, PileViewModel4PrintAll.DataOutputInterval, MethodParametersAll, ref ExportFilePath);
+
+                            // index only advances on a successful export, so failed piles
+                            // leave the progress count short of the total.
+                            index++;
 
                         }
                         catch
@@ -763,9 +776,10 @@ namespace PileManagerClient
                     try
                     {                      
                         PrintAllDataAccess = new GatherDataDataAccess(item.PileFilePath);
-                        PileViewModel4PrintAll = PrintAllDataAccess.GetPrintAllData(item.PileName);
+                        PileViewModel PileViewModel4PrintAll = PrintAllDataAccess.GetPrintAllData(item.PileName);
 
                         List<PointInfoDataModel> MethodParametersAll = new List<PointInfoDataModel>();
+                        CurrentPileName = item.PileName.Replace("_", "-");
                         if (DesignFileExist)
                         {
                             List<PointInfoDataModel> TotalMethodParameters = new List<PointInfoDataModel>();
@@ -779,9 +793,6 @@ namespace PileManagerClient
 
                             }
 
-                            // CurrentPileName is set only when plan files exist; otherwise every
-                            // printout carries the initial empty name.
-                            CurrentPileName = item.PileName.Replace("_", "-");
                             MethodParametersAll = TotalMethodParameters.Where(c => c.PointFull == CurrentPileName).ToList();
                             if (MethodParametersAll.Count == 0)
                             {
@@ -931,7 +942,7 @@ namespace PileManagerClient
                 }
 
                 // This and the lines below mutate the selected pile's model itself, so the changed
-                // values remain for any later print of the same selection.
+                // design values remain for any later print of the same selection.
                 mainFormPileViewModel.ExcelPrintPileName = mainFormPileViewModel.PileName.Replace("_", "-");
 
                 mainFormPileViewModel.DesignBottom = -1 * MethodParametersAll.First().BottomElevation;
@@ -949,8 +960,9 @@ namespace PileManagerClient
                 mainFormPileViewModel.WaterConsumption = mainFormPileViewModel.SourceGatherDataList.Last().WflowTotal;
                 mainFormPileViewModel.EnergyConsumption = mainFormPileViewModel.SourceGatherDataList.Last().Energy * 3600;
 
-                // Depths are offset in place on the selected model, so choosing this menu twice
-                // for one pile offsets the curve twice.
+                // Depths are offset in place on the selected model for the picture only, and put
+                // back once it is written, so a later print of the same pile starts from the
+                // recorded depths.
                 foreach (var item in mainFormPileViewModel.SourceGatherDataList)
                 {
                     item.depth = mainFormPileViewModel.ActualTop + item.depth;
@@ -968,6 +980,10 @@ namespace PileManagerClient
 
                 ReportFormVertical form = new ReportFormVertical(mainFormPileViewModel, Enum.Enums.ReportPageEnum.综合曲线, "", ChineseLanguage, CombineFilePath);
                 BillPrint.Run2(form.LocalReport, mainFormPileViewModel.PileName);
+                foreach (var item in mainFormPileViewModel.SourceGatherDataList)
+                {
+                    item.depth = item.depth - mainFormPileViewModel.ActualTop;
+                }
                 string PictureCurvePath = Path.Combine(Environment.CurrentDirectory, "Curves");
                 System.Diagnostics.Process.Start("explorer.exe", PictureCurvePath);
 

@@ -20,7 +20,7 @@ namespace Microsoft.Reporting.WinForms
     public class ReportViewer : UserControl
     {
         private readonly PictureBox picture = new PictureBox { SizeMode = PictureBoxSizeMode.AutoSize };
-        private PrinterSettings printerSettings;
+        private PageSettings pageSettings;
 
         public ReportViewer()
         {
@@ -32,7 +32,14 @@ namespace Microsoft.Reporting.WinForms
 
         public ServerReport ServerReport { get; } = new ServerReport();
 
-        public PrinterSettings PrinterSettings => printerSettings ?? (printerSettings = new PrinterSettings());
+        /// <summary>
+        /// The page settings for printing from the viewer; this stand-in keeps them and prints
+        /// nothing.
+        /// </summary>
+        public void SetPageSettings(PageSettings pageSettings)
+        {
+            this.pageSettings = pageSettings;
+        }
 
         public int DocumentMapWidth { get; set; }
 

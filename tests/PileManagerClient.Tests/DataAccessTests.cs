@@ -54,6 +54,32 @@ namespace PileManagerClient.Tests
         }
 
         [Fact]
+        public void TableMadeByTheAccessorHoldsAndReadsRecordRows()
+        {
+            string dir = RecordFile.WorkingDirectory();
+            string db = Path.Combine(dir, "site.db");
+            GatherDataDataAccess access = new GatherDataDataAccess(db);
+
+            access.CreatTableData("A1_P12");
+            RecordFile.Write(db, "A1_P12", RecordFile.Pile(new DateTime(2026, 12, 1, 8, 0, 0), 4, 3), create: false);
+
+            Assert.Equal(4, access.GetTableData("A1_P12", false).Count);
+            // Each call opens and closes the accessor's connection.
+            access.InsertDataToDB(new GatherDataDataModel(), "A1_P12", null);
+            Assert.Contains("Wflow", access.GetTableColumnName("A1_P12"));
+        }
+
+        [Fact]
+        public void CsvReaderListsEachPileNameOnceAsWritten()
+        {
+            string dir = RecordFile.WorkingDirectory();
+            string csv = Path.Combine(dir, "site.csv");
+            File.WriteAllText(csv, "日期,时间,桩号\n2026-12-01,08:00:00,东区-1\n2026-12-01,08:00:01,东区-1\n2026-12-01,08:00:02,西区-2\n", new System.Text.UTF8Encoding(false));
+
+            Assert.Equal(new[] { "东区-1", "西区-2" }, PointInfoDataAccessFactory.GetPointInfoDataAccess("csv", csv).GetPointNameList());
+        }
+
+        [Fact]
         public void UnknownFileTypeGetsNoReader()
         {
             Assert.Null(PointInfoDataAccessFactory.GetPointInfoDataAccess("txt", "x.txt"));

@@ -71,6 +71,13 @@ namespace PileManagerClient.Tests
             Assert.True(pile.MabeR > 0);
             Assert.Equal(0, pile.PileDataList.First().Depth);
             Assert.Equal(60, ((Chart)Field(view, "depthChart2")).Series["Penetration"].Points.Count);
+            // The idle current is taken from the penetration rows, up to the last of them.
+            Assert.Equal(60, pile.IdleCurrentCalDataList.Count);
+            // The compaction curves start at the last penetration point.
+            Series penetrationCurrent = ((Chart)Field(view, "ampereChart2")).Series["Penetration"];
+            Series compactionCurrent = ((Chart)Field(view, "ampereChart2")).Series["Compaction"];
+            Assert.Equal(penetrationCurrent.Points.Last().YValues[0], compactionCurrent.Points[0].YValues[0]);
+            Assert.Contains("累计气量", ((Chart)Field(view, "AirChart2")).Series["CompactAirConsumption"].Points[1].ToolTip);
             Assert.Equal(pile.MaxDepth.ToString("f2") + "m", ((Label)Field(view, "DepthLabel")).Text);
             view.Close();
         }
@@ -89,6 +96,12 @@ namespace PileManagerClient.Tests
             GatherDataDataAccess access = new GatherDataDataAccess(pile.PileFilePath);
             double pileFill = access.GetTableData("A1_P12", true).Last().sandFlow;
             Assert.Equal(access.GetTableData("A1_P12B", true).Select(r => r.sandFlow + pileFill), casing.Select(r => r.sandFlow));
+            // So do its gas and energy totals, and the gas used counts the casing's share.
+            GatherDataDataModel pileLast = access.GetTableData("A1_P12", true).Last();
+            List<GatherDataDataModel> casingRows = access.GetTableData("A1_P12B", true);
+            Assert.Equal(casingRows.Select(r => r.AflowTotal + pileLast.AflowTotal), casing.Select(r => r.AflowTotal));
+            Assert.Equal(casingRows.Select(r => r.Energy + pileLast.Energy), casing.Select(r => r.Energy));
+            Assert.Equal((casingRows.Last().AflowTotal + pileLast.AflowTotal).ToString("f2") + "m³", ((Label)Field(view, "LabelGasConsumption")).Text);
             view.Close();
         }
 
@@ -136,7 +149,8 @@ namespace PileManagerClient.Tests
             Assert.True(shapeShowEnable);
             Assert.Equal(new[] { 0.0, 0.5, 1.0 }, pile.DataPerDepthList.Select(s => s.StartDepth));
             Assert.Equal(new[] { 0.25, 0.75, 1.25 }, pile.DataPerDepthList.Select(s => s.EndDepth));
-            Assert.Equal(new[] { 100.0, 200, 300 }, pile.DataPerDepthList.Select(s => s.PenotrationCurrentSum));
+            // Each segment sums its rows up to and including the one at its end depth.
+            Assert.Equal(new[] { 200.0, 400, 600 }, pile.DataPerDepthList.Select(s => s.PenotrationCurrentSum));
             Assert.Equal(new[] { 50.0, 150, 250 }, pile.DataPerDepthList.Select(s => s.CompactionCurrentSum));
             Assert.Equal(new[] { 0.5, 0.515, 0.53 }, pile.DataPerDepthList.Select(s => Math.Round(s.RealRadiu, 9)));
 
@@ -146,6 +160,14 @@ namespace PileManagerClient.Tests
 
             cal.CutCasingLenFromPile(pile, 0.8);
             Assert.Equal(new[] { 0.8, 1.23, 1.275 }, pile.PileDataList.Select(p => Math.Round(p.Depth, 9)));
+
+            // A single segment has no spread of sums: its radius is MabeR.
+            PileViewModel single = new PileViewModel { IdleCurrent = 10, MabeR = 0.5, MaxDepth = 0.25 };
+            single.SourceGatherDataList.Add(new GatherDataViewModel { depth = 0, current = 100, msState = 0 });
+            single.SourceGatherDataList.Add(new GatherDataViewModel { depth = 0.25, current = 100, msState = 0 });
+            single.SourceGatherDataList.Add(new GatherDataViewModel { depth = 0.1, current = 50, msState = 1 });
+            cal.GetTheoryRadius(single, ref shapeShowEnable);
+            Assert.Equal(0.5, single.DataPerDepthList.Single().RealRadiu, 9);
         }
 
         internal static object Field(object owner, string name) => owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);

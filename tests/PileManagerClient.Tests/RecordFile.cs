@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
@@ -21,7 +23,7 @@ namespace PileManagerClient.Tests
         {
             public int RowId;
             public DateTime Time;
-            public double Depth, Current, SandFlow, Energy, PileHead;
+            public double Depth, Current, SandFlow, Energy, PileHead, AflowTotal;
             public int MsState;
         }
 
@@ -43,25 +45,30 @@ namespace PileManagerClient.Tests
                     Current = sinking ? 120 + i % 7 : 160 + i % 5,
                     SandFlow = 6.0 * i / rows,
                     Energy = 0.5 * i,
+                    AflowTotal = 0.1 * i,
                     MsState = sinking ? 0 : 1
                 });
             }
             return list;
         }
 
-        public static void Write(string path, string table, IEnumerable<Row> rows)
+        public static void Write(string path, string table, IEnumerable<Row> rows, bool create = true)
         {
+            const string columns = "rowId INT, recDate VARCHAR(255), recTime VARCHAR(255), current FLOAT, depth FLOAT, sandFlow FLOAT, pointNo VARCHAR(255), zoneNo VARCHAR(255), currentTime INT, msState INT, msCurrent FLOAT, designDepth FLOAT, NCoordinate VARCHAR(255), ECoordinate VARCHAR(255), addCount INT, Wflow FLOAT, Aflow FLOAT, WPressure FLOAT, AflowTotal FLOAT, compactionDepth FLOAT, depthMax FLOAT, totalTimes INT, remainTimes INT, LZType INT, LZSTART INT, lzts INT, GPSN FLOAT, GPSE FLOAT, PileHead FLOAT, stoneDensity FLOAT, compactedDensity FLOAT, IntoForce FLOAT, MainForce FLOAT, PileCode VARCHAR(255), machineNo VARCHAR(255), vibroSpeed FLOAT, vibroAccelerate FLOAT, power FLOAT, energy FLOAT";
             using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + path))
             {
                 connection.Open();
-                SQLiteCommand create = connection.CreateCommand();
-                create.CommandText = "create table \"" + table + "\" (rowId INT, recDate VARCHAR(255), recTime VARCHAR(255), current FLOAT, depth FLOAT, sandFlow FLOAT, pointNo VARCHAR(255), zoneNo VARCHAR(255), currentTime INT, msState INT, msCurrent FLOAT, designDepth FLOAT, NCoordinate VARCHAR(255), ECoordinate VARCHAR(255), addCount INT, Wflow FLOAT, Aflow FLOAT, WPressure FLOAT, AflowTotal FLOAT, compactionDepth FLOAT, depthMax FLOAT, totalTimes INT, remainTimes INT, LZType INT, LZSTART INT, lzts INT, GPSN FLOAT, GPSE FLOAT, PileHead FLOAT, stoneDensity FLOAT, compactedDensity FLOAT, IntoForce FLOAT, MainForce FLOAT, PileCode VARCHAR(255), machineNo VARCHAR(255), vibroSpeed FLOAT, vibroAccelerate FLOAT, power FLOAT, energy FLOAT)";
-                create.ExecuteNonQuery();
+                if (create)
+                {
+                    SQLiteCommand command = connection.CreateCommand();
+                    command.CommandText = "create table \"" + table + "\" (" + columns + ")";
+                    command.ExecuteNonQuery();
+                }
                 string[] names = table.Split('_');
                 foreach (Row row in rows)
                 {
                     SQLiteCommand insert = connection.CreateCommand();
-                    insert.CommandText = "insert into \"" + table + "\" values (@rowId, @recDate, @recTime, @current, @depth, @sandFlow, @pointNo, @zoneNo, @currentTime, @msState, 0, 12, '3456789.12', '512345.67', 1, 3.5, 5, 0.4, 0.1, 0, 12, 10, 5, 0, 0, 0, 3456789.5, 512345.5, @pileHead, 1.6, 2.0, 1, 5, @pointNo, 'M-07', 0.5, 0.1, 75, @energy)";
+                    insert.CommandText = "insert into \"" + table + "\" (" + string.Join(",", columns.Split(',').Select(c => c.Trim().Split(' ')[0])) + ") values (@rowId, @recDate, @recTime, @current, @depth, @sandFlow, @pointNo, @zoneNo, @currentTime, @msState, 0, 12, '3456789.12', '512345.67', 1, 3.5, 5, 0.4, @aflowTotal, 0, 12, 10, 5, 0, 0, 0, 3456789.5, 512345.5, @pileHead, 1.6, 2.0, 1, 5, @pointNo, 'M-07', 0.5, 0.1, 75, @energy)";
                     insert.Parameters.AddWithValue("@rowId", row.RowId);
                     insert.Parameters.AddWithValue("@recDate", row.Time.ToString("yyyy-MM-dd"));
                     insert.Parameters.AddWithValue("@recTime", row.Time.ToString("HH:mm:ss.fff"));
@@ -74,9 +81,28 @@ namespace PileManagerClient.Tests
                     insert.Parameters.AddWithValue("@msState", row.MsState);
                     insert.Parameters.AddWithValue("@pileHead", row.PileHead);
                     insert.Parameters.AddWithValue("@energy", row.Energy);
+                    insert.Parameters.AddWithValue("@aflowTotal", row.AflowTotal);
                     insert.ExecuteNonQuery();
                 }
             }
+        }
+
+        /// <summary>
+        /// A design-plan workbook: a header row of PointInfoDataModel names, then the rows;
+        /// numbers are written as numbers.
+        /// </summary>
+        public static void Plan(string path, params string[][] rows)
+        {
+            XSSFWorkbook workbook = new XSSFWorkbook();
+            ISheet sheet = workbook.CreateSheet("Plan");
+            for (int r = 0; r < rows.Length; r++)
+                for (int c = 0; c < rows[r].Length; c++)
+                {
+                    ICell cell = (sheet.GetRow(r) ?? sheet.CreateRow(r)).CreateCell(c);
+                    if (r > 0 && c > 2 && rows[r][c] != "") cell.SetCellValue(double.Parse(rows[r][c])); else cell.SetCellValue(rows[r][c]);
+                }
+            using (FileStream fs = File.Create(path))
+                workbook.Write(fs);
         }
 
         /// <summary>
@@ -94,6 +120,7 @@ namespace PileManagerClient.Tests
                 File.Copy(file, Path.Combine(dir, Path.GetFileName(file)));
             Environment.CurrentDirectory = dir;
             Properties.Settings.Default["ExportExcelFilePath"] = Path.Combine(dir, "out");
+            Properties.Settings.Default["ExportReportFilePath"] = Path.Combine(dir, "out");
             return dir;
         }
     

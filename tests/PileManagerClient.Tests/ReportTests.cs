@@ -1,3 +1,4 @@
+using PileManagerClient.DataAccess;
 using PileManagerClient.Enum;
 using PileManagerClient.Tool;
 using PileManagerClient.ViewModel;
@@ -85,6 +86,32 @@ namespace PileManagerClient.Tests
                 messages = RecordFile.AnsweringMessageBoxes(() => ((Button)Field(pick, "BtnPrint")).PerformClick());
                 Assert.Equal(new[] { "No pile was built in the selected date range." }, messages);
             }
+        }
+
+        [Fact]
+        public void SinglePilePictureCanBePrintedAgainAlike()
+        {
+            string dir = RecordFile.WorkingDirectory();
+            string db = Path.Combine(dir, "site1.db");
+            RecordFile.Write(db, "A1_P12", RecordFile.Pile(new DateTime(2026, 12, 1, 8, 0, 0), 40, 5));
+            RecordFile.Plan(Path.Combine(dir, "plan.xlsx"),
+                new[] { "PointFull", "NCoordinate", "ECoordinate", "TopElevation", "BottomElevation" },
+                new[] { "A1-P12", "3456789.12", "512345.67", "-1.5", "-8" });
+            GatherDataDataAccess access = new GatherDataDataAccess(db);
+            PileViewModel pile = new PileViewModel { PileName = "A1_P12", PileFilePath = db };
+            access.GatherData2ViewData(pile, access.GetTableData("A1_P12", true), 1);
+            List<double> depths = pile.SourceGatherDataList.Select(r => r.depth).ToList();
+            main mainForm = new main();
+            typeof(main).GetField("FilePath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(mainForm, new[] { db });
+            typeof(main).GetField("mainFormPileViewModel", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(mainForm, pile);
+            string picture = Path.Combine(dir, "Curves", "A1_P12.png");
+
+            ExportTests.Click(mainForm, "MenuItemPrintAllPIC_Click");
+            byte[] first = File.ReadAllBytes(picture);
+            ExportTests.Click(mainForm, "MenuItemPrintAllPIC_Click");
+
+            Assert.Equal(first, File.ReadAllBytes(picture));
+            Assert.Equal(depths.Select(d => Math.Round(d, 9)), pile.SourceGatherDataList.Select(r => Math.Round(r.depth, 9)));
         }
 
         private static DateTimePicker Picker(Form form, string name) => (DateTimePicker)Field(form, name);

@@ -439,8 +439,7 @@ namespace PileManagerClient.Excel
             System.IO.StreamWriter filewriters= new StreamWriter(new FileStream(rangFilePath, FileMode.CreateNew), Encoding.GetEncoding("GB2312"));
 
             int ProcessI = 0;
-            // The header labels do not line up one-to-one with the data columns appended below;
-            // the two lists have different lengths and orders.
+            // One label for each data column appended below, in the same order.
             sbHeader.Append("rowID" + ",");
             sbHeader.Append("日期" + ",");
             sbHeader.Append("时间" + ",");
@@ -448,44 +447,39 @@ namespace PileManagerClient.Excel
             sbHeader.Append("深度" + ",");
             sbHeader.Append("桩号" + ",");
             sbHeader.Append("区域号" + ",");
+            sbHeader.Append("填料量" + ",");
             sbHeader.Append("时间戳" + ",");
             sbHeader.Append("状态" + ",");
+            sbHeader.Append("msCurrent" + ",");
             sbHeader.Append("设计坐标Y" + ",");
             sbHeader.Append("设计坐标X" + ",");
             sbHeader.Append("设计深度" + ",");
+            sbHeader.Append("水流量" + ",");
+            sbHeader.Append("累计水量" + ",");
+            sbHeader.Append("WPressure" + ",");
             sbHeader.Append("气量" + ",");
             sbHeader.Append("累计气量" + ",");
+            sbHeader.Append("addCount" + ",");
+            sbHeader.Append("CompactionDepth" + ",");
+            sbHeader.Append("TotalTimes" + ",");
+            sbHeader.Append("RemainTimes" + ",");
             sbHeader.Append("最大深度" + ",");
-            sbHeader.Append("实时X" + ",");
-            sbHeader.Append("实时Y" + ",");
-            sbHeader.Append("拉力" + ",");
-            sbHeader.Append("项目号" + ",");
-            sbHeader.Append("机器序号" + ",");
-            sbHeader.Append("速度" + ",");
+            sbHeader.Append("LZType" + ",");
+            sbHeader.Append("LZSTART" + ",");
+            sbHeader.Append("lzts" + ",");
             sbHeader.Append("功耗" + ",");
             sbHeader.Append("能耗" + ",");
-            sbHeader.Append("col24" + ",");
-            sbHeader.Append("col25" + ",");
-            sbHeader.Append("col26" + ",");
-            sbHeader.Append("col27" + ",");
-            sbHeader.Append("col28" + ",");
-            sbHeader.Append("col29" + ",");
-            sbHeader.Append("col30" + ",");
-            sbHeader.Append("col31" + ",");
-            sbHeader.Append("col32" + ",");
-            sbHeader.Append("col33" + ",");
-            sbHeader.Append("col34" + ",");
-            sbHeader.Append("col35" + ",");
-            sbHeader.Append("col36" + ",");
-            sbHeader.Append("col37" + ",");
-            sbHeader.Append("col38" + ",");
-            sbHeader.Append("col39" + ",");
-            sbHeader.Append("col40" + ",");
-            sbHeader.Append("col41" + ",");
-            sbHeader.Append("col42" + ",");
-            sbHeader.Append("col43" + ",");
-            sbHeader.Append("col44" + ",");
-            sbHeader.Append("col45");
+            sbHeader.Append("拉力" + ",");
+            sbHeader.Append("速度" + ",");
+            sbHeader.Append("风速" + ",");
+            sbHeader.Append("电压" + ",");
+            sbHeader.Append("实时X" + ",");
+            sbHeader.Append("实时Y" + ",");
+            sbHeader.Append("机器序号" + ",");
+            sbHeader.Append("桩头" + ",");
+            sbHeader.Append("PileCode" + ",");
+            sbHeader.Append("碎石密度" + ",");
+            sbHeader.Append("压实后的碎石密度");
 
             filewriters.WriteLine(sbHeader);
 
@@ -539,10 +533,9 @@ namespace PileManagerClient.Excel
                 sbData.Append(Convert.ToString(item.BDSY) + ",");
                 sbData.Append(Convert.ToString(item.MachineNo) + ",");
                 sbData.Append(Convert.ToString(item.PileHead) + ",");
-                // This field is followed by ".," rather than ",", so its text ends with a period.
-                sbData.Append(Convert.ToString(item.PileCode) + ".,");
+                sbData.Append(Convert.ToString(item.PileCode) + ",");
                 sbData.Append(Convert.ToString(item.StoneDensity) + ",");
-                sbData.Append(Convert.ToString(item.CompactedDensity) + ",");
+                sbData.Append(Convert.ToString(item.CompactedDensity));
 
                 filewriters.WriteLine(sbData);
             }
@@ -557,8 +550,8 @@ namespace PileManagerClient.Excel
         /// <summary>
         /// Writes about one record per 30 seconds of CurrentTime. A record is written when
         /// CurrentTime has advanced exactly 30 since the last written record. If no exact 30-second
-        /// step appears, a record is written once the gap exceeds 30 and 29 records have passed
-        /// since the last write.
+        /// step appears, a record is written once the gap exceeds 30 and at least 29 records have
+        /// passed since the last write.
         /// </summary>
         public void ExportGatherData2CSV30(PileViewModel pileViewModel)
         {
@@ -601,7 +594,7 @@ namespace PileManagerClient.Excel
                     currentIndex = ProcessI;
 
                 }
-                else if (item.CurrentTime - currenttime > 30&& (ProcessI-currentIndex)==29)
+                else if (item.CurrentTime - currenttime > 30&& (ProcessI-currentIndex)>=29)
                 {
                     boolTmp = true;
                     currenttime = item.CurrentTime;
@@ -619,11 +612,9 @@ namespace PileManagerClient.Excel
                     sbData.Append(item.recDate.ToString("yyyy-MM-dd") + ",");
                     sbData.Append(Convert.ToString(item.recDate.ToString("HH:mm:ss")) + ",");
 
-                    // The header says filler, depth, current, but each row holds depth then
-                    // current and ends with a trailing comma. The column count differs from the
-                    // header.
+                    sbData.Append(Convert.ToString(item.sandFlow) + ",");
                     sbData.Append(item.depth + ",");
-                    sbData.Append(Convert.ToString(item.current) + ",");
+                    sbData.Append(Convert.ToString(item.current));
                     filewriters.WriteLine(sbData);
                     boolTmp = false;
                 
@@ -685,8 +676,9 @@ namespace PileManagerClient.Excel
                 sbData.Append(item.recDate.ToString("yyyy-MM-dd") + ",");
                 sbData.Append(Convert.ToString(item.recDate.ToString("HH:mm:ss")) + ",");
 
+                sbData.Append(Convert.ToString(item.sandFlow) + ",");
                 sbData.Append(item.depth + ",");
-                sbData.Append(Convert.ToString(item.current) + ",");
+                sbData.Append(Convert.ToString(item.current));
                 filewriters.WriteLine(sbData);
                 ProcessI++;
             }
@@ -711,15 +703,15 @@ namespace PileManagerClient.Excel
                 Directory.CreateDirectory(tempPath);
             }
             string rangFilePath = Path.Combine(tempPath, pileViewModel.PileName+".xlsx");
-            // A failed copy is ignored. The code then continues with whatever file already exists
-            // at rangFilePath.
+            // A failed copy is reported and ends the export, so no stale file is filled.
             try
             {
                 File.Copy(Path.Combine(Directory.GetCurrentDirectory(), "template.xlsx"), rangFilePath, true);
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.ToString());
+                return;
             }
 
             
@@ -934,14 +926,16 @@ namespace PileManagerClient.Excel
                     }
                 }
                 else {
-                    // Both messages return from inside the try block, so no completion event is
-                    // raised and the file is not opened.
+                    // Both messages close the document and return from inside the try block, so
+                    // no completion event is raised and the file is not opened.
+                    document.Close();
                     System.Windows.Forms.MessageBox.Show("无可用数据，无法输出。请关闭输出进度提示窗，检查数据。");
                     return;
                 }
 
                 if (!iszk)
                 {
+                    document.Close();
                     System.Windows.Forms.MessageBox.Show("无造孔数据，无法输出信息。请关闭输出进度提示窗，检查数据。");
                     return;
                 }
@@ -956,6 +950,9 @@ namespace PileManagerClient.Excel
             }
             catch (Exception)
             {
+                // As with the messages above, a failed export raises no completion event and
+                // opens no file.
+                rangFilePath = "";
                 System.Windows.Forms.MessageBox.Show("请关闭打开的统计表或尝试点击该桩号后，再执行导出操作。");
             }
             if (rangFilePath != "")
@@ -989,6 +986,7 @@ namespace PileManagerClient.Excel
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                return;
             }
 
 
@@ -1052,18 +1050,18 @@ namespace PileManagerClient.Excel
                         SourceRow.GetCell(6).SetCellValue(msGatherDatatmp.First().recTime.ToString());
                         SourceRow.GetCell(7).SetCellValue(msGatherDatatmp.Last().recTime.ToString());
                         // Min, Max and Average use only records with a positive current. A phase
-                        // with no such record makes Min throw.
-                        SourceRow.GetCell(8).SetCellValue(msGatherDatatmp.Where(c => c.current > 0).Min(c => c.current).ToString("n2"));
-                        SourceRow.GetCell(9).SetCellValue(msGatherDatatmp.Where(c => c.current > 0).Max(c => c.current).ToString("n2"));
-                        SourceRow.GetCell(10).SetCellValue(msGatherDatatmp.Where(c => c.current > 0).Average(c => c.current).ToString("n2"));
+                        // with no such record gets 0 for each.
+                        SourceRow.GetCell(8).SetCellValue(msGatherDatatmp.Where(c => c.current > 0).Select(c => c.current).DefaultIfEmpty().Min().ToString("n2"));
+                        SourceRow.GetCell(9).SetCellValue(msGatherDatatmp.Where(c => c.current > 0).Select(c => c.current).DefaultIfEmpty().Max().ToString("n2"));
+                        SourceRow.GetCell(10).SetCellValue(msGatherDatatmp.Where(c => c.current > 0).Select(c => c.current).DefaultIfEmpty().Average().ToString("n2"));
                     }
                     if (zkGatherDatatmp.Count > 0)
                     {
                         SourceRow.GetCell(11).SetCellValue(zkGatherDatatmp.First().recTime.ToString());
                         SourceRow.GetCell(12).SetCellValue(zkGatherDatatmp.Last().recTime.ToString());
-                        SourceRow.GetCell(13).SetCellValue(zkGatherDatatmp.Where(c => c.current > 0).Min(c => c.current).ToString("n2"));
-                        SourceRow.GetCell(14).SetCellValue(zkGatherDatatmp.Where(c => c.current > 0).Max(c => c.current).ToString("n2"));
-                        SourceRow.GetCell(15).SetCellValue(zkGatherDatatmp.Where(c => c.current > 0).Average(c => c.current).ToString("n2"));
+                        SourceRow.GetCell(13).SetCellValue(zkGatherDatatmp.Where(c => c.current > 0).Select(c => c.current).DefaultIfEmpty().Min().ToString("n2"));
+                        SourceRow.GetCell(14).SetCellValue(zkGatherDatatmp.Where(c => c.current > 0).Select(c => c.current).DefaultIfEmpty().Max().ToString("n2"));
+                        SourceRow.GetCell(15).SetCellValue(zkGatherDatatmp.Where(c => c.current > 0).Select(c => c.current).DefaultIfEmpty().Average().ToString("n2"));
                     }
 
                     SourceRow.GetCell(18).SetCellValue(GatherDatas.Max(c => c.depth).ToString("n2"));

@@ -119,11 +119,17 @@ namespace PileManagerClient.DataAccess
         /// <param name="tableName"></param>
         public void EraseTableData(string tableName)
         {
-            oleDbConnection.Open();
-            SQLiteCommand sqliteCmd = oleDbConnection.CreateCommand();
-            sqliteCmd.CommandText = string.Format("delete from {0} ", QuoteIdentifier(tableName));
-            sqliteCmd.ExecuteNonQuery();
-            oleDbConnection.Close();
+            try
+            {
+                oleDbConnection.Open();
+                SQLiteCommand sqliteCmd = oleDbConnection.CreateCommand();
+                sqliteCmd.CommandText = string.Format("delete from {0} ", QuoteIdentifier(tableName));
+                sqliteCmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                oleDbConnection.Close();
+            }
         }
 
         /// <summary>
@@ -132,16 +138,23 @@ namespace PileManagerClient.DataAccess
         /// <param name="tableName"></param>
         public void CreatTableData(string tableName)
         {
-            oleDbConnection.Open();
-            SQLiteCommand sqliteCmd = oleDbConnection.CreateCommand();
-            string colStr = "rowId INT,recDate VARCHAR(255),recTime VARCHAR(255),current FLOAT,depth FLOAT,pointNo VARCHAR(255),zoneNo VARCHAR(255),sandFlow FLOAT,currentTime INT";
-            colStr += ",msState INT,msCurrent FLOAT,NCoordinate VARCHAR(255),ECoordinate VARCHAR(255),designDepth FLOAT,addCount INT,Wflow1 FLOAT,Wflow2 FLOAT";
-            colStr += ",Aflow1 FLOAT,Aflow2 FLOAT,WPressure1 FLOAT,WPressure2 FLOAT,Wflow1Total FLOAT,Wflow2Total FLOAT,Aflow1Total FLOAT,Aflow2Total FLOAT,compactionDepth FLOAT";
-            colStr += ",totalTimes INT,remainTimes INT,depthMax FLOAT,LZType INT,LZSTART INT,lzts INT,GPSN FLOAT,GPSE FLOAT,pileHead FLOAT,stoneDensity FLOAT,compactedDensity FLOAT";
-            colStr += ",IntoForce FLOAT,MainForce FLOAT,PileCode VARCHAR(255),machineNo VARCHAR(255),vibroSpeed FLOAT,vibroAccelerate FLOAT,power FLOAT,energy FLOAT";
-            sqliteCmd.CommandText = string.Format("create table {0} (" + colStr + ")", QuoteIdentifier(tableName));
-            sqliteCmd.ExecuteNonQuery();
-            oleDbConnection.Close();
+            try
+            {
+                oleDbConnection.Open();
+                SQLiteCommand sqliteCmd = oleDbConnection.CreateCommand();
+                // The water and air columns are those of the record files, which GetTableData reads.
+                string colStr = "rowId INT,recDate VARCHAR(255),recTime VARCHAR(255),current FLOAT,depth FLOAT,pointNo VARCHAR(255),zoneNo VARCHAR(255),sandFlow FLOAT,currentTime INT";
+                colStr += ",msState INT,msCurrent FLOAT,NCoordinate VARCHAR(255),ECoordinate VARCHAR(255),designDepth FLOAT,addCount INT,Wflow FLOAT";
+                colStr += ",Aflow FLOAT,WPressure FLOAT,WflowTotal FLOAT,AflowTotal FLOAT,compactionDepth FLOAT";
+                colStr += ",totalTimes INT,remainTimes INT,depthMax FLOAT,LZType INT,LZSTART INT,lzts INT,GPSN FLOAT,GPSE FLOAT,pileHead FLOAT,stoneDensity FLOAT,compactedDensity FLOAT";
+                colStr += ",IntoForce FLOAT,MainForce FLOAT,PileCode VARCHAR(255),machineNo VARCHAR(255),vibroSpeed FLOAT,vibroAccelerate FLOAT,power FLOAT,energy FLOAT";
+                sqliteCmd.CommandText = string.Format("create table {0} (" + colStr + ")", QuoteIdentifier(tableName));
+                sqliteCmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                oleDbConnection.Close();
+            }
         }
 
         /// <summary>
@@ -171,6 +184,7 @@ namespace PileManagerClient.DataAccess
                 + ",@compactionDepth, @totalTimes,@remainTimes, @depthMax, @LZType, @LZSTART, @lzts, @vibroPower, @Energy, @MainForce, @VibroSpeed,@WindSpeed)";
 
             commandStr += ",@Voltage, @BDSX,@BDSY, @machineNo, @QJX, @QJY, @PileHead, @PileCode, @stoneDensity, @compactedDensity)";
+            oleDbConnection.Close();
         }
 
         /// <summary>
@@ -310,11 +324,14 @@ namespace PileManagerClient.DataAccess
                     }
                 }
 
-                //构造桩名及施工日期、时间
-                pileViewModel.PileName = pileViewModel.SourceGatherDataList.Last().zoneNo + "_" + pileViewModel.SourceGatherDataList.Last().pointNo;
-                pileViewModel.ConstructDate = pileViewModel.SourceGatherDataList.First().recDate.ToString("yyyy/MM/dd");
-                pileViewModel.PileStartTime = pileViewModel.SourceGatherDataList.First().recDate.ToString("HH:mm:ss");
-                pileViewModel.PileEndTime = pileViewModel.SourceGatherDataList.Last().recDate.ToString("HH:mm:ss");
+                //构造桩名及施工日期、时间 (an empty table leaves them unset)
+                if (pileViewModel.SourceGatherDataList.Count > 0)
+                {
+                    pileViewModel.PileName = pileViewModel.SourceGatherDataList.Last().zoneNo + "_" + pileViewModel.SourceGatherDataList.Last().pointNo;
+                    pileViewModel.ConstructDate = pileViewModel.SourceGatherDataList.First().recDate.ToString("yyyy/MM/dd");
+                    pileViewModel.PileStartTime = pileViewModel.SourceGatherDataList.First().recDate.ToString("HH:mm:ss");
+                    pileViewModel.PileEndTime = pileViewModel.SourceGatherDataList.Last().recDate.ToString("HH:mm:ss");
+                }
                 return pileViewModel;
             }
             finally
@@ -633,10 +650,14 @@ namespace PileManagerClient.DataAccess
                     }
                 }
 
-                statisticPileDataModel.StartTime = TableData.First().recDate.ToString();
-                statisticPileDataModel.EndTime = TableData.Last().recDate.ToString();
-                statisticPileDataModel.ActualLength = PileLength.ToString();
-                statisticPileDataModel.TotalJ = TableData.Last().Energy;
+                // An empty table gives empty statistics.
+                if (TableData.Count > 0)
+                {
+                    statisticPileDataModel.StartTime = TableData.First().recDate.ToString();
+                    statisticPileDataModel.EndTime = TableData.Last().recDate.ToString();
+                    statisticPileDataModel.ActualLength = PileLength.ToString();
+                    statisticPileDataModel.TotalJ = TableData.Last().Energy;
+                }
 
                 return statisticPileDataModel;
             }
@@ -684,10 +705,14 @@ namespace PileManagerClient.DataAccess
                     }
                 }
 
-                statisticPileDataModel.StartTime = TableData.First().recDate.ToString();
-                statisticPileDataModel.EndTime = TableData.Last().recDate.ToString();
-                statisticPileDataModel.ActualLength = PileLength.ToString("f2");
-                statisticPileDataModel.TotalJ = TableData.Last().Energy;
+                // An empty table gives empty statistics.
+                if (TableData.Count > 0)
+                {
+                    statisticPileDataModel.StartTime = TableData.First().recDate.ToString();
+                    statisticPileDataModel.EndTime = TableData.Last().recDate.ToString();
+                    statisticPileDataModel.ActualLength = PileLength.ToString("f2");
+                    statisticPileDataModel.TotalJ = TableData.Last().Energy;
+                }
 
                 return statisticPileDataModel;
             }

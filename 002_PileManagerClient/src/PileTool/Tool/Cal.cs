@@ -90,11 +90,12 @@ namespace PileTool.Tool
                     }
                     
                     // A segment closes once the current row is PointDistances or more below the
-                    // segment start, and that row then starts the next segment.
+                    // segment start, and that row then starts the next segment. The closed
+                    // segment sums its rows from the start up to the row at EndDepth.
                     if (item.depth - PenetrationDatas[prevSatCount].depth >= MyParaDatas.PointDistances)
                     {
                         DataPerDepth dataPerDepth = new DataPerDepth();
-                        dataPerDepth.PenotrationCurrentSum = PenetrationDatas.Skip(prevSatCount).Take(satCount - prevSatCount - 1).Where(c => c.current > pileViewModel.IdleCurrent).Sum(c => c.current);
+                        dataPerDepth.PenotrationCurrentSum = PenetrationDatas.Skip(prevSatCount).Take(satCount - prevSatCount).Where(c => c.current > pileViewModel.IdleCurrent).Sum(c => c.current);
                         dataPerDepth.StartDepth = PenetrationDatas[prevSatCount].depth;
                         dataPerDepth.EndDepth = PenetrationDatas[satCount - 1].depth;
                         prevSatCount = satCount;
@@ -106,7 +107,7 @@ namespace PileTool.Tool
                     if (satCount == PenetrationDatas.Count - 1 && prevSatCount != satCount)
                     {
                         DataPerDepth dataPerDepth = new DataPerDepth();                        
-                        dataPerDepth.PenotrationCurrentSum = PenetrationDatas.Skip(prevSatCount).Take(satCount - prevSatCount).Where(c => c.current > pileViewModel.IdleCurrent).Sum(c => c.current);
+                        dataPerDepth.PenotrationCurrentSum = PenetrationDatas.Skip(prevSatCount).Take(satCount - prevSatCount + 1).Where(c => c.current > pileViewModel.IdleCurrent).Sum(c => c.current);
                         dataPerDepth.StartDepth = PenetrationDatas[prevSatCount].depth;
                         dataPerDepth.EndDepth = PenetrationDatas[satCount].depth;
                         pileViewModel.DataPerDepthList.Add(dataPerDepth);
@@ -142,7 +143,8 @@ namespace PileTool.Tool
                 {
                     // Linear scale: the smallest sum maps to MabeR and the largest to
                     // ShrinkRatio·MabeR. Example: MabeR 0.5, ShrinkRatio 1.2, sums 100 to 300 give
-                    // K = 200/0.1 = 2000, so a sum of 200 gives 0.55.
+                    // K = 200/0.1 = 2000, so a sum of 200 gives 0.55. When all sums are equal, K
+                    // is 0 and every segment gets MabeR.
                     penotrationMaxSum = pileViewModel.DataPerDepthList.Max(c => c.PenotrationCurrentSum);
                     penotrationMinSum = pileViewModel.DataPerDepthList.Min(c => c.PenotrationCurrentSum);
                     penotrationK = (penotrationMaxSum - penotrationMinSum) / ((MyParaDatas.ShrinkRatio - 1) * pileViewModel.MabeR);//当前disc参数设置下，最大电流和最小电流所能达到的最大半径和最小半径之差与电流之差的比值
@@ -165,7 +167,7 @@ namespace PileTool.Tool
                     }
                     else
                     {
-                        item.PenotrationRadiu = (item.PenotrationCurrentSum - penotrationMinSum) / penotrationK + pileViewModel.MabeR;
+                        item.PenotrationRadiu = (penotrationK == 0 ? 0 : (item.PenotrationCurrentSum - penotrationMinSum) / penotrationK) + pileViewModel.MabeR;
                     }
                     // If no compaction current exists anywhere, this gives 0, which the check
                     // below raises to MabeR.
@@ -175,7 +177,7 @@ namespace PileTool.Tool
                     }
                     else
                     {
-                        item.CompactionRadiu = (item.CompactionCurrentSum - compactionMinSum) / compactionK + pileViewModel.MabeR;
+                        item.CompactionRadiu = (compactionK == 0 ? 0 : (item.CompactionCurrentSum - compactionMinSum) / compactionK) + pileViewModel.MabeR;
                     }
                     // Anything below 0.9·MabeR is raised to MabeR itself, not to 0.9·MabeR.
                     if (item.CompactionRadiu < pileViewModel.MabeR * 0.9)

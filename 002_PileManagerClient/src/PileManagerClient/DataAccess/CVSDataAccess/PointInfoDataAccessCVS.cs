@@ -45,21 +45,28 @@ namespace PileManagerClient.DataAccess.CVSDataAccess
             }
 
             byte[] ReadBytes = MemoryStream.ToArray();
-            // ASCII decoding turns every non-ASCII byte into '?', so names with such characters
-            // come back altered.
-            string FileStr = Encoding.ASCII.GetString(ReadBytes);
+            // The file is read as UTF-8, or in this machine's code page when it is no valid UTF-8,
+            // so names with non-ASCII characters come back as written.
+            string FileStr;
+            try
+            {
+                FileStr = new UTF8Encoding(false, true).GetString(ReadBytes);
+            }
+            catch (DecoderFallbackException)
+            {
+                FileStr = Encoding.Default.GetString(ReadBytes);
+            }
             // Splitting on both CR and LN with empty entries removed handles CRLF, LF and CR line
             // endings alike.
             string[] LineDatas = FileStr.Split(new[] { "\r", "\n" }, StringSplitOptions.RemoveEmptyEntries);
             // The first line is treated as a header and skipped.
             foreach (string LineData in LineDatas.Skip(1))
             {
-                // Empty fields are dropped, so a blank column before the third shifts a later
-                // value into index 2.
-                string[] CSVLineDatas = LineData.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries);
+                // Empty fields are kept, so each value stays in its own column.
+                string[] CSVLineDatas = LineData.Split(new[] { "," }, StringSplitOptions.None);
                 try
                 {
-                    // A line with fewer than three non-empty fields throws here and is silently
+                    // A line with fewer than three fields throws here and is silently
                     // skipped by the empty catch; duplicate names are kept once, in first-seen
                     // order.
                     if (PointNameList.Any(c => c == CSVLineDatas[2]))
@@ -94,8 +101,8 @@ namespace PileManagerClient.DataAccess.CVSDataAccess
         public string GetExcelFileName()
         {
             FileInfo fileInfo = new FileInfo(FilePath);
-            // Cuts at the first dot, so "site.2.csv" gives "site".
-            return fileInfo.Name.Split('.')[0];
+            // Only the extension is cut, so "site.2.csv" gives "site.2".
+            return Path.GetFileNameWithoutExtension(fileInfo.Name);
         }
 
         public List<string> GetPointNameListWithHead()
