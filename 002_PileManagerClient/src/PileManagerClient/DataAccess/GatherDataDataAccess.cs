@@ -650,14 +650,14 @@ namespace PileManagerClient.DataAccess
                     }
                 }
 
-                // An empty table gives empty statistics.
+                // An empty table gives empty statistics: no times, length and energy 0.
                 if (TableData.Count > 0)
                 {
                     statisticPileDataModel.StartTime = TableData.First().recDate.ToString();
                     statisticPileDataModel.EndTime = TableData.Last().recDate.ToString();
-                    statisticPileDataModel.ActualLength = PileLength.ToString();
                     statisticPileDataModel.TotalJ = TableData.Last().Energy;
                 }
+                statisticPileDataModel.ActualLength = PileLength.ToString();
 
                 return statisticPileDataModel;
             }
@@ -705,14 +705,14 @@ namespace PileManagerClient.DataAccess
                     }
                 }
 
-                // An empty table gives empty statistics.
+                // An empty table gives empty statistics: no times, length and energy 0.
                 if (TableData.Count > 0)
                 {
                     statisticPileDataModel.StartTime = TableData.First().recDate.ToString();
                     statisticPileDataModel.EndTime = TableData.Last().recDate.ToString();
-                    statisticPileDataModel.ActualLength = PileLength.ToString("f2");
                     statisticPileDataModel.TotalJ = TableData.Last().Energy;
                 }
+                statisticPileDataModel.ActualLength = PileLength.ToString("f2");
 
                 return statisticPileDataModel;
             }
