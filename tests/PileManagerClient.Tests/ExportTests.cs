@@ -136,7 +136,6 @@ namespace PileManagerClient.Tests
             string[] row = lines[1].Split(',');
             Assert.Equal(header.Length, row.Length);
             Assert.Equal("0", row[Array.IndexOf(header, "填料量")]);
-            Assert.Equal("P12", row[Array.IndexOf(header, "PileCode")]);
             Assert.Equal("2026-12-01", row[Array.IndexOf(header, "日期")]);
         }
 

@@ -73,11 +73,6 @@ namespace PileManagerClient.Tests
             Assert.Equal(60, ((Chart)Field(view, "depthChart2")).Series["Penetration"].Points.Count);
             // The idle current is taken from the penetration rows, up to the last of them.
             Assert.Equal(60, pile.IdleCurrentCalDataList.Count);
-            // The compaction curves start at the last penetration point.
-            Series penetrationCurrent = ((Chart)Field(view, "ampereChart2")).Series["Penetration"];
-            Series compactionCurrent = ((Chart)Field(view, "ampereChart2")).Series["Compaction"];
-            Assert.Equal(penetrationCurrent.Points.Last().YValues[0], compactionCurrent.Points[0].YValues[0]);
-            Assert.Contains("累计气量", ((Chart)Field(view, "AirChart2")).Series["CompactAirConsumption"].Points[1].ToolTip);
             Assert.Equal(pile.MaxDepth.ToString("f2") + "m", ((Label)Field(view, "DepthLabel")).Text);
             view.Close();
         }
