@@ -23,7 +23,6 @@ namespace PileManagerClient
         private string[] DbFilenames;
         private List<ExcelFileInfoViewModel> sqliteFileList;
         private PileViewModel mainFormPileViewModel;
-        private PileViewModel PileViewModel4PrintAll;
         private string[] FilePath;
         private ShapeParaConfig shapeParaConfig;
         private bool ChineseLanguage;//界面使用的语言
@@ -743,7 +742,6 @@ namespace PileManagerClient
             // list are ignored.
             List<PileViewModel> SelectedPileInfos = sqliteFileList[0].PileList;
 
-            PileViewModel4PrintAll = new PileViewModel();
             bool DesignFileExist = true;
             DirectoryInfo root = new DirectoryInfo(Path.GetDirectoryName(FilePath[0]));
 

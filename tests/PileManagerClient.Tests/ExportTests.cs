@@ -40,7 +40,7 @@ namespace PileManagerClient.Tests
 
             typeof(main).GetMethod("MenuItemEnStatistic_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mainForm, new object[] { null, EventArgs.Empty });
 
-            string workbook = Path.Combine(dir, "out", DateTime.Now.ToString("yyyy-MM-dd"), "Daily Summary " + DateTime.Now.ToString("yyyMMdd") + ".xlsx");
+            string workbook = Exported(dir, "Daily Summary " + DateTime.Now.ToString("yyyMMdd") + ".xlsx");
             ISheet sheet = null;
             for (int i = 0; i < 100 && (sheet == null || sheet.GetRow(3)?.GetCell(1)?.StringCellValue != "A1_P12"); i++)
             {
@@ -73,16 +73,9 @@ namespace PileManagerClient.Tests
             access.GatherData2ViewData(pile, access.GetTableData("A1_P12", true), 2);
             List<PointInfoDataModel> plan = new List<PointInfoDataModel> { new PointInfoDataModel { TopElevation = 3.5, BottomElevation = -8, DesTopLevel = 2 } };
 
-            try
-            {
-                new GenerateExcelReport().ExportGatherData(pile, 2, plan);
-            }
-            catch (Win32Exception)
-            {
-                // Opening the written workbook with the desktop's application; Mono has none.
-            }
+            IgnoringTheOpenOfTheResult(() => new GenerateExcelReport().ExportGatherData(pile, 2, plan));
 
-            using (SpreadsheetDocument document = SpreadsheetDocument.Open(Path.Combine(dir, "out", DateTime.Now.ToString("yyyy-MM-dd"), "A1_P12.xlsx"), false))
+            using (SpreadsheetDocument document = SpreadsheetDocument.Open(Exported(dir, "A1_P12.xlsx"), false))
             {
                 var data = document.WorkbookPart.WorksheetParts.Last().Worksheet.Descendants<DocumentFormat.OpenXml.Spreadsheet.Cell>().ToDictionary(c => c.CellReference.Value);
                 Assert.Equal("01/12/2026", data["A12"].CellValue.Text);
@@ -150,7 +143,7 @@ namespace PileManagerClient.Tests
 
             new GenerateExcelReport().ExportGatherDataStatistic(new List<string> { "A1_P12" }, db, false);
 
-            using (FileStream fs = File.OpenRead(Path.Combine(dir, "out", DateTime.Now.ToString("yyyy-MM-dd"), "pileStatistics.xls")))
+            using (FileStream fs = File.OpenRead(Exported(dir, "pileStatistics.xls")))
             {
                 IRow row = new NPOI.HSSF.UserModel.HSSFWorkbook(fs).GetSheetAt(0).GetRow(3);
                 Assert.Equal("A1-P12", row.GetCell(2).StringCellValue);
@@ -163,7 +156,7 @@ namespace PileManagerClient.Tests
         /// The main window as File > Open leaves it, with the given files open and, where given,
         /// a pile selected.
         /// </summary>
-        private static main MainWith(List<ExcelFileInfoViewModel> files, PileViewModel selected)
+        internal static main MainWith(List<ExcelFileInfoViewModel> files, PileViewModel selected)
         {
             new PileInfoView(files, 1, new ShapeParaConfig(), false).Dispose();
             main mainForm = new main();

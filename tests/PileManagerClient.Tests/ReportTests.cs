@@ -101,9 +101,7 @@ namespace PileManagerClient.Tests
             PileViewModel pile = new PileViewModel { PileName = "A1_P12", PileFilePath = db };
             access.GatherData2ViewData(pile, access.GetTableData("A1_P12", true), 1);
             List<double> depths = pile.SourceGatherDataList.Select(r => r.depth).ToList();
-            main mainForm = new main();
-            typeof(main).GetField("FilePath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(mainForm, new[] { db });
-            typeof(main).GetField("mainFormPileViewModel", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(mainForm, pile);
+            main mainForm = ExportTests.MainWith(new List<ExcelFileInfoViewModel> { new ExcelFileInfoViewModel { FilePath = db, FileName = "site1.db" } }, pile);
             string picture = Path.Combine(dir, "Curves", "A1_P12.png");
 
             ExportTests.Click(mainForm, "MenuItemPrintAllPIC_Click");
