@@ -23,7 +23,6 @@ namespace PileManagerClient
         private string[] DbFilenames;
         private List<ExcelFileInfoViewModel> sqliteFileList;
         private PileViewModel mainFormPileViewModel;
-        private string[] FilePath;
         private ShapeParaConfig shapeParaConfig;
         private bool ChineseLanguage;//界面使用的语言
 
@@ -145,7 +144,6 @@ namespace PileManagerClient
                 if (ofd.ShowDialog() == DialogResult.OK)
                 {
                     DbFilenames = ofd.FileNames;
-                    FilePath = DbFilenames;
 
                     sqliteFileList = new List<ExcelFileInfoViewModel>();
                     foreach (var filename in DbFilenames)
@@ -338,7 +336,7 @@ namespace PileManagerClient
                 Thread.Sleep(500);
                 // Design plans are looked up only in the folder of the first opened database;
                 // .xlsx files beside the other databases are never read.
-                DirectoryInfo root = new DirectoryInfo(Path.GetDirectoryName(FilePath[0]));
+                DirectoryInfo root = new DirectoryInfo(Path.GetDirectoryName(DbFilenames[0]));
 
                 FileInfo[] files = root.GetFiles();
                 List<string> curveFilePaths = new List<string>();
@@ -439,9 +437,9 @@ namespace PileManagerClient
 
             ExportStatistic ExportStatisticReport = new ExportStatistic();
 
-            // FilePath is set only by Open, so this handler relies on a database having been
-            // opened first; before that, FilePath is null.
-            DirectoryInfo root = new DirectoryInfo(Path.GetDirectoryName(FilePath[0]));
+            // DbFilenames is set only by Open, so this handler relies on a database having been
+            // opened first; before that, DbFilenames is null.
+            DirectoryInfo root = new DirectoryInfo(Path.GetDirectoryName(DbFilenames[0]));
 
             FileInfo[] files = root.GetFiles();
             List<string> curveFilePaths = new List<string>();
@@ -471,15 +469,15 @@ namespace PileManagerClient
 
                 List<StatisticDataModel> MyStatisticDatas = new List<StatisticDataModel>();
 
-                foreach (var dt in this.sqliteFileList)
+                foreach (var sqliteFile in this.sqliteFileList)
                 {
                     // Design plans are reread for every database file, because this list is
                     // rebuilt inside the per-database loop.
-                    GatherDataDataAccess PrintAllDataAccess = new GatherDataDataAccess(dt.FilePath);
+                    GatherDataDataAccess PrintAllDataAccess = new GatherDataDataAccess(sqliteFile.FilePath);
                     List<string> pileNames = new List<string>();
                     // The factory result is stored in the field, so after this loop the field
                     // holds the access object for the last database processed.
-                    this.gatherDataDataAccess = PointInfoDataAccessFactory.GetPointInfoDataAccess("db", dt.FilePath);
+                    this.gatherDataDataAccess = PointInfoDataAccessFactory.GetPointInfoDataAccess("db", sqliteFile.FilePath);
                     pileNames.AddRange(this.gatherDataDataAccess.GetPointNameList());
     
                     List<PointInfoDataModel> TotalMethodParameters = new List<PointInfoDataModel>();
@@ -591,9 +589,9 @@ namespace PileManagerClient
             List<PileDataExportAllInfo> PileDataExportList = new List<PileDataExportAllInfo>();
             // The database type is taken from the first file's extension and used for every file.
             string DatabaseType = Path.GetExtension(sqliteFileList[0].FileName).TrimStart('.');
-            foreach (var dt in this.sqliteFileList)
+            foreach (var sqliteFile in this.sqliteFileList)
             {
-                IPointInfoDataAccess gatherDataDataAccess = PointInfoDataAccessFactory.GetPointInfoDataAccess(DatabaseType, dt.FilePath);
+                IPointInfoDataAccess gatherDataDataAccess = PointInfoDataAccessFactory.GetPointInfoDataAccess(DatabaseType, sqliteFile.FilePath);
      
                 List<string> pileNames =  gatherDataDataAccess.GetPointNameList();
                 if (pileNames.Count > 0)
@@ -603,7 +601,7 @@ namespace PileManagerClient
                         PileDataExportList.Add(new PileDataExportAllInfo()
                         {
                             PileName = pn,
-                            PileFilePath = dt.FilePath
+                            PileFilePath = sqliteFile.FilePath
                         });
                     }
                 }
@@ -641,7 +639,7 @@ namespace PileManagerClient
 
                             PileViewModel4PrintAll.PileName = item.PileName;
                             Thread.Sleep(500);
-                            DirectoryInfo root = new DirectoryInfo(Path.GetDirectoryName(FilePath[0]));
+                            DirectoryInfo root = new DirectoryInfo(Path.GetDirectoryName(DbFilenames[0]));
                             
                             FileInfo[] files = root.GetFiles();
                             List<string> curveFilePaths = new List<string>();
@@ -743,7 +741,7 @@ namespace PileManagerClient
             List<PileViewModel> SelectedPileInfos = sqliteFileList[0].PileList;
 
             bool DesignFileExist = true;
-            DirectoryInfo root = new DirectoryInfo(Path.GetDirectoryName(FilePath[0]));
+            DirectoryInfo root = new DirectoryInfo(Path.GetDirectoryName(DbFilenames[0]));
 
             FileInfo[] files = root.GetFiles();
             List<string> ExcelFilesPath = new List<string>();
@@ -846,17 +844,17 @@ namespace PileManagerClient
                             dataItem.depth = PileViewModel4PrintAll.ActualTop + dataItem.depth;
                         }
 
-                        string CombineFilePath = "";
+                        string CombineFileName = "";
                         if (ChineseLanguage)
                         {
-                            CombineFilePath = "综合曲线";
+                            CombineFileName = "综合曲线";
                         }
                         else
                         {
-                            CombineFilePath = "AllInOne";
+                            CombineFileName = "AllInOne";
                         }
 
-                        ReportFormVertical TempReportForm = new ReportFormVertical(PileViewModel4PrintAll, Enum.Enums.ReportPageEnum.综合曲线, "", ChineseLanguage, CombineFilePath);
+                        ReportFormVertical TempReportForm = new ReportFormVertical(PileViewModel4PrintAll, Enum.Enums.ReportPageEnum.综合曲线, "", ChineseLanguage, CombineFileName);
                         BillPrint.Run2(TempReportForm.LocalReport, PileViewModel4PrintAll.PileName);
                         FinishShowTag.SetPageProcess(index, SelectedPileInfos.Count);
                         index++;
@@ -884,7 +882,7 @@ namespace PileManagerClient
             }
             else
             {
-                DirectoryInfo root = new DirectoryInfo(Path.GetDirectoryName(FilePath[0]));
+                DirectoryInfo root = new DirectoryInfo(Path.GetDirectoryName(DbFilenames[0]));
 
                 FileInfo[] files = root.GetFiles();
                 List<string> curveFilePaths = new List<string>();
@@ -966,17 +964,17 @@ namespace PileManagerClient
                     item.depth = mainFormPileViewModel.ActualTop + item.depth;
                 }
 
-                string CombineFilePath = "";
+                string CombineFileName = "";
                 if (ChineseLanguage)
                 {
-                    CombineFilePath = "综合曲线";
+                    CombineFileName = "综合曲线";
                 }
                 else
                 {
-                    CombineFilePath = "AllInOne";
+                    CombineFileName = "AllInOne";
                 }
 
-                ReportFormVertical form = new ReportFormVertical(mainFormPileViewModel, Enum.Enums.ReportPageEnum.综合曲线, "", ChineseLanguage, CombineFilePath);
+                ReportFormVertical form = new ReportFormVertical(mainFormPileViewModel, Enum.Enums.ReportPageEnum.综合曲线, "", ChineseLanguage, CombineFileName);
                 BillPrint.Run2(form.LocalReport, mainFormPileViewModel.PileName);
                 foreach (var item in mainFormPileViewModel.SourceGatherDataList)
                 {
@@ -996,9 +994,9 @@ namespace PileManagerClient
         {
             ExportStatistic ExportStatisticReport = new ExportStatistic();
             List<StatisticDataModel> MyStatisticDatas = new List<StatisticDataModel>();
-            foreach (var dt in this.sqliteFileList)
+            foreach (var sqliteFile in this.sqliteFileList)
             {
-                foreach (var pv in dt.PileList)
+                foreach (var pv in sqliteFile.PileList)
                 {
                     string dataName = pv.PileName;
                     // Each pile is read from its own record file.

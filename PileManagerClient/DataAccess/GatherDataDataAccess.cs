@@ -14,10 +14,10 @@ namespace PileManagerClient.DataAccess
     /// </summary>
     public class GatherDataDataAccess : IPointInfoDataAccess
     {
-        private SQLiteConnection oleDbConnection;
+        private SQLiteConnection sqliteConnection;
         public GatherDataDataAccess(string filePath)
         {
-            oleDbConnection = new SQLiteConnection("Data Source=" + filePath);
+            sqliteConnection = new SQLiteConnection("Data Source=" + filePath);
         }
 
         /// <summary>
@@ -36,8 +36,8 @@ namespace PileManagerClient.DataAccess
         {
             try
             {
-                oleDbConnection.Open();
-                SQLiteCommand sqliteCmd = oleDbConnection.CreateCommand();
+                sqliteConnection.Open();
+                SQLiteCommand sqliteCmd = sqliteConnection.CreateCommand();
                 sqliteCmd.CommandText = string.Format("select * from {0} limit 0,1", QuoteIdentifier(tableName));
                 string oneRecordData = "";
                 using (SQLiteDataReader sqliteDataReader = sqliteCmd.ExecuteReader())
@@ -53,7 +53,7 @@ namespace PileManagerClient.DataAccess
             }
             finally
             {
-                oleDbConnection.Close();
+                sqliteConnection.Close();
             }
         }
 
@@ -121,14 +121,14 @@ namespace PileManagerClient.DataAccess
         {
             try
             {
-                oleDbConnection.Open();
-                SQLiteCommand sqliteCmd = oleDbConnection.CreateCommand();
+                sqliteConnection.Open();
+                SQLiteCommand sqliteCmd = sqliteConnection.CreateCommand();
                 sqliteCmd.CommandText = string.Format("delete from {0} ", QuoteIdentifier(tableName));
                 sqliteCmd.ExecuteNonQuery();
             }
             finally
             {
-                oleDbConnection.Close();
+                sqliteConnection.Close();
             }
         }
 
@@ -140,8 +140,8 @@ namespace PileManagerClient.DataAccess
         {
             try
             {
-                oleDbConnection.Open();
-                SQLiteCommand sqliteCmd = oleDbConnection.CreateCommand();
+                sqliteConnection.Open();
+                SQLiteCommand sqliteCmd = sqliteConnection.CreateCommand();
                 // The water and air columns are those of the record files, which GetTableData reads.
                 string colStr = "rowId INT,recDate VARCHAR(255),recTime VARCHAR(255),current FLOAT,depth FLOAT,pointNo VARCHAR(255),zoneNo VARCHAR(255),sandFlow FLOAT,currentTime INT";
                 colStr += ",msState INT,msCurrent FLOAT,NCoordinate VARCHAR(255),ECoordinate VARCHAR(255),designDepth FLOAT,addCount INT,Wflow FLOAT";
@@ -153,7 +153,7 @@ namespace PileManagerClient.DataAccess
             }
             finally
             {
-                oleDbConnection.Close();
+                sqliteConnection.Close();
             }
         }
 
@@ -166,9 +166,9 @@ namespace PileManagerClient.DataAccess
         /// <param name="dbTransaction"></param>
         public void InsertDataToDB(GatherDataDataModel gatherDataDataModel, string DBTableName, List<string> ColNames, SQLiteTransaction dbTransaction = null)
         {
-            oleDbConnection.Open();
+            sqliteConnection.Open();
 
-            SQLiteCommand sqliteCmd = oleDbConnection.CreateCommand();
+            SQLiteCommand sqliteCmd = sqliteConnection.CreateCommand();
 
             //构造sql语句
             string commandStr = "INSERT INTO " + DBTableName + " (" + "rowId" + "," + "recDate" + "," + "recTime" + "," + "current" + "," + "depth"
@@ -184,7 +184,7 @@ namespace PileManagerClient.DataAccess
                 + ",@compactionDepth, @totalTimes,@remainTimes, @depthMax, @LZType, @LZSTART, @lzts, @vibroPower, @Energy, @MainForce, @VibroSpeed,@WindSpeed)";
 
             commandStr += ",@Voltage, @BDSX,@BDSY, @machineNo, @QJX, @QJY, @PileHead, @PileCode, @stoneDensity, @compactedDensity)";
-            oleDbConnection.Close();
+            sqliteConnection.Close();
         }
 
         /// <summary>
@@ -195,8 +195,8 @@ namespace PileManagerClient.DataAccess
         public List<string> GetTableColumnName(string DBTableName)
         {
             List<string> ColumnNameList = new List<string>();
-            oleDbConnection.Open();
-            SQLiteCommand sqliteCmd = oleDbConnection.CreateCommand();
+            sqliteConnection.Open();
+            SQLiteCommand sqliteCmd = sqliteConnection.CreateCommand();
             sqliteCmd.CommandText = string.Format("PRAGMA table_info({0})", QuoteIdentifier(DBTableName));
             using (SQLiteDataReader sqliteDataReader = sqliteCmd.ExecuteReader())
             {
@@ -205,7 +205,7 @@ namespace PileManagerClient.DataAccess
                     ColumnNameList.Add((string)sqliteDataReader["Name"]);
                 }
             }
-            oleDbConnection.Close();
+            sqliteConnection.Close();
             return ColumnNameList;
         }
 
@@ -217,8 +217,8 @@ namespace PileManagerClient.DataAccess
             List<string> tableName = new List<string>();
             try
             {
-                oleDbConnection.Open();
-                DataTable dt = oleDbConnection.GetSchema("tables");
+                sqliteConnection.Open();
+                DataTable dt = sqliteConnection.GetSchema("tables");
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     if (((string)dt.Rows[i]["TABLE_TYPE"]).ToUpper() == "TABLE")
@@ -236,7 +236,7 @@ namespace PileManagerClient.DataAccess
             }
             finally
             {
-                oleDbConnection.Close();
+                sqliteConnection.Close();
             }
         }
 
@@ -255,8 +255,8 @@ namespace PileManagerClient.DataAccess
             int sec = 0;
             try
             {
-                oleDbConnection.Open();
-                SQLiteCommand sqliteCmd = oleDbConnection.CreateCommand();
+                sqliteConnection.Open();
+                SQLiteCommand sqliteCmd = sqliteConnection.CreateCommand();
                 sqliteCmd.CommandText = string.Format("select * from {0} order by currentTime", QuoteIdentifier(tableName));
                 using (SQLiteDataReader sqliteDataReader = sqliteCmd.ExecuteReader())
                 {
@@ -336,7 +336,7 @@ namespace PileManagerClient.DataAccess
             }
             finally
             {
-                oleDbConnection.Close();
+                sqliteConnection.Close();
             }
         }
 
@@ -514,8 +514,8 @@ namespace PileManagerClient.DataAccess
             List<GatherDataDataModel> TableData = new List<GatherDataDataModel>();
             try
             {
-                oleDbConnection.Open();
-                SQLiteCommand sqliteCmd = oleDbConnection.CreateCommand();
+                sqliteConnection.Open();
+                SQLiteCommand sqliteCmd = sqliteConnection.CreateCommand();
                 sqliteCmd.CommandText = string.Format("select * from {0} order by currentTime", QuoteIdentifier(tableName));
                 using (SQLiteDataReader sqliteDataReader = sqliteCmd.ExecuteReader())
                 {
@@ -608,7 +608,7 @@ namespace PileManagerClient.DataAccess
             }
             finally
             {
-                oleDbConnection.Close();
+                sqliteConnection.Close();
             }
         }
 
@@ -619,8 +619,8 @@ namespace PileManagerClient.DataAccess
             double PileLength = 0;
             try
             {
-                oleDbConnection.Open();
-                SQLiteCommand sqliteCmd = oleDbConnection.CreateCommand();
+                sqliteConnection.Open();
+                SQLiteCommand sqliteCmd = sqliteConnection.CreateCommand();
                 sqliteCmd.CommandText = string.Format("select * from {0} order by currentTime", QuoteIdentifier(tableName));
                 using (SQLiteDataReader sqliteDataReader = sqliteCmd.ExecuteReader())
                 {
@@ -663,7 +663,7 @@ namespace PileManagerClient.DataAccess
             }
             finally
             {
-                oleDbConnection.Close();
+                sqliteConnection.Close();
             }
         }
 
@@ -674,8 +674,8 @@ namespace PileManagerClient.DataAccess
             double PileLength = 0;
             try
             {
-                oleDbConnection.Open();
-                SQLiteCommand sqliteCmd = oleDbConnection.CreateCommand();
+                sqliteConnection.Open();
+                SQLiteCommand sqliteCmd = sqliteConnection.CreateCommand();
                 sqliteCmd.CommandText = string.Format("select * from {0} order by currentTime", QuoteIdentifier(tableName));
                 using (SQLiteDataReader sqliteDataReader = sqliteCmd.ExecuteReader())
                 {
@@ -718,7 +718,7 @@ namespace PileManagerClient.DataAccess
             }
             finally
             {
-                oleDbConnection.Close();
+                sqliteConnection.Close();
             }
         }
 
@@ -1013,8 +1013,8 @@ namespace PileManagerClient.DataAccess
             List<string> tableName = new List<string>();
             try
             {
-                oleDbConnection.Open();
-                DataTable dt = oleDbConnection.GetSchema("tables");
+                sqliteConnection.Open();
+                DataTable dt = sqliteConnection.GetSchema("tables");
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
 
@@ -1032,7 +1032,7 @@ namespace PileManagerClient.DataAccess
             }
             finally
             {
-                oleDbConnection.Close();
+                sqliteConnection.Close();
             }
         }
     }

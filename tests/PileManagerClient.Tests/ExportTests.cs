@@ -161,7 +161,7 @@ namespace PileManagerClient.Tests
             new PileInfoView(files, 1, new ShapeParaConfig(), false).Dispose();
             main mainForm = new main();
             typeof(main).GetField("sqliteFileList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(mainForm, files);
-            typeof(main).GetField("FilePath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(mainForm, files.Select(f => f.FilePath).ToArray());
+            typeof(main).GetField("DbFilenames", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(mainForm, files.Select(f => f.FilePath).ToArray());
             typeof(main).GetField("mainFormPileViewModel", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(mainForm, selected);
             mainForm.Show();
             return mainForm;

@@ -30,21 +30,21 @@ namespace PileTool.Tool
             }
             // sandFlow is read as a running total. Only the first and last rows count, so the row
             // order of the list decides the result.
-            double a = pileViewModel.SourceGatherDataList.Last().sandFlow - pileViewModel.SourceGatherDataList.First().sandFlow;
-            double b = pileViewModel.SourceGatherDataList.Average(c => c.StoneDensity);
-            double c3 = pileViewModel.SourceGatherDataList.Average(c => c.CompactedDensity);
+            double sandFlowUsed = pileViewModel.SourceGatherDataList.Last().sandFlow - pileViewModel.SourceGatherDataList.First().sandFlow;
+            double stoneDensity = pileViewModel.SourceGatherDataList.Average(c => c.StoneDensity);
+            double compactedDensity = pileViewModel.SourceGatherDataList.Average(c => c.CompactedDensity);
             double correction;//成桩密度系数
             // The stone-to-compacted density ratio scales the flow. With no compacted density the
             // flow is used unscaled.
-            if (c3 > 0)
+            if (compactedDensity > 0)
             {
-                correction = b / c3;
+                correction = stoneDensity / compactedDensity;
             }
             else
             {
                 correction = 1;
             }
-            double mabeR = a * correction / (pileViewModel.MaxDepth - pileCasingLen) / 3.14;            
+            double mabeR = sandFlowUsed * correction / (pileViewModel.MaxDepth - pileCasingLen) / 3.14;            
             // Non-positive values are returned without the root, so a zero or falling flow gives 0
             // or a negative radius.
             if (mabeR > 0)
