@@ -300,7 +300,6 @@ namespace PileManagerClient
                 // Last() throws on a pile with no samples, so printing stops here before any
                 // report is built.
                 var t = mainFormPileViewModel.SourceGatherDataList.Last().Time;
-                string Datepicker = "";
                 string CombineFileName = "";
                 if (ChineseLanguage)
                 {
@@ -310,7 +309,7 @@ namespace PileManagerClient
                 {
                     CombineFileName = "AllInOne";
                 }
-                ReportFormVertical form = new ReportFormVertical(mainFormPileViewModel, Enum.Enums.ReportPageEnum.综合曲线, Datepicker, ChineseLanguage, CombineFileName);
+                ReportFormVertical form = new ReportFormVertical(mainFormPileViewModel, Enum.Enums.ReportPageEnum.综合曲线, "", ChineseLanguage, CombineFileName);
                 form.Show();
 
             }
@@ -372,8 +371,7 @@ namespace PileManagerClient
 
                     foreach (var path in curveFilePaths)
                     {
-                        List<PointInfoDataModel> points = new List<PointInfoDataModel>();
-                        points = ExcelTool.ReadExcelFile(path);
+                        List<PointInfoDataModel> points = ExcelTool.ReadExcelFile(path);
                         TotalMethodParameters.AddRange(points);
 
                     }
@@ -483,18 +481,13 @@ namespace PileManagerClient
                     List<PointInfoDataModel> TotalMethodParameters = new List<PointInfoDataModel>();
                     ExcelToAccess.Excel.ExcelTool ExcelTool = new ExcelToAccess.Excel.ExcelTool();
                     string SelectedPileName;
-                    string CurrentPileName;
 
                     foreach (var path in curveFilePaths)
                     {
-                        List<PointInfoDataModel> points = new List<PointInfoDataModel>();
-                        points = ExcelTool.ReadExcelFile(path);
+                        List<PointInfoDataModel> points = ExcelTool.ReadExcelFile(path);
                         TotalMethodParameters.AddRange(points);
 
                     }
-
-                    StatisticPileDataModel dataStatistic = new StatisticPileDataModel();
-
                     if (TotalMethodParameters.Count > 0)
                     {
                         foreach (var dataName in pileNames)
@@ -503,10 +496,7 @@ namespace PileManagerClient
                             // exported name; the statistics query below still uses the original
                             // database name.
                             SelectedPileName = dataName.Replace('_', '-');
-                            CurrentPileName = SelectedPileName;
-                            List<PointInfoDataModel> MethodParametersAll = new List<PointInfoDataModel>();
-
-                            MethodParametersAll = TotalMethodParameters.Where(c => c.PointFull == SelectedPileName).ToList();
+                            List<PointInfoDataModel> MethodParametersAll = TotalMethodParameters.Where(c => c.PointFull == SelectedPileName).ToList();
                             if (MethodParametersAll.Count == 0)
                             {
                                 // This message appears once per unmatched pile, so a database with
@@ -528,7 +518,7 @@ namespace PileManagerClient
                             // assignment.
                             MyStatisticDatas.Add(new StatisticDataModel()
                             {
-                                PileName = CurrentPileName,
+                                PileName = SelectedPileName,
                                 DesignX = MethodParametersAll[0].ECoordinate,
                                 DesignY = MethodParametersAll[0].NCoordinate,
                                 GroundLevel = MethodParametersAll[0].GroundLevel.ToString(),
@@ -542,7 +532,7 @@ namespace PileManagerClient
                             // Design top and bottom elevations of the matched or zero row are
                             // passed in, so unmatched piles get statistics computed against zero
                             // elevations.
-                            dataStatistic = PrintAllDataAccess.GetTableStatisticData(dataName, true, shapeParaConfig.DataOutputInterval, MethodParametersAll[0].TopElevation, MethodParametersAll[0].BottomElevation);
+                            StatisticPileDataModel dataStatistic = PrintAllDataAccess.GetTableStatisticData(dataName, true, shapeParaConfig.DataOutputInterval, MethodParametersAll[0].TopElevation, MethodParametersAll[0].BottomElevation);
                             MyStatisticDatas.Last().StartTime = dataStatistic.StartTime;
                             MyStatisticDatas.Last().EndTime = dataStatistic.EndTime;
                             MyStatisticDatas.Last().ActualLength = dataStatistic.ActualLength;
@@ -625,13 +615,11 @@ namespace PileManagerClient
                     {
                         try
                         {
-                            
-                            List<GatherDataDataModel> gatherDataList = new List<GatherDataDataModel>();
                             // Each pile gets a model of its own on this worker thread, so another
                             // export or print running at the same time never reads it.
                             PileViewModel PileViewModel4PrintAll = new PileViewModel();
                             PrintAllDataAccess = new GatherDataDataAccess(item.PileFilePath);
-                            gatherDataList = PrintAllDataAccess.GetTableData(item.PileName, true);
+                            List<GatherDataDataModel> gatherDataList = PrintAllDataAccess.GetTableData(item.PileName, true);
                             PrintAllDataAccess.GatherData2ViewData(PileViewModel4PrintAll, gatherDataList, shapeParaConfig.DataOutputInterval);
 
                             if (PileViewModel4PrintAll == null)
@@ -674,8 +662,7 @@ namespace PileManagerClient
 
                                 foreach (var path in curveFilePaths)
                                 {
-                                    List<PointInfoDataModel> points = new List<PointInfoDataModel>();
-                                    points = ExcelTool.ReadExcelFile(path);
+                                    List<PointInfoDataModel> points = ExcelTool.ReadExcelFile(path);
                                     TotalMethodParameters.AddRange(points);
 
                                 }
@@ -783,8 +770,7 @@ namespace PileManagerClient
 
                             foreach (var path in ExcelFilesPath)
                             {
-                                List<PointInfoDataModel> points = new List<PointInfoDataModel>();
-                                points = ExcelTool.ReadExcelFile(path);
+                                List<PointInfoDataModel> points = ExcelTool.ReadExcelFile(path);
                                 TotalMethodParameters.AddRange(points);
 
                             }
@@ -827,9 +813,6 @@ namespace PileManagerClient
                         PileViewModel4PrintAll.ActualTop = -1 * MethodParametersAll.First().TopElevation;
                         PileViewModel4PrintAll.DesignX = MethodParametersAll.First().NCoordinate;
                         PileViewModel4PrintAll.DesignY = MethodParametersAll.First().ECoordinate;
-                        PileViewModel4PrintAll.PileStartTime = PileViewModel4PrintAll.PileStartTime;
-                        PileViewModel4PrintAll.PileEndTime = PileViewModel4PrintAll.PileEndTime;
-                        PileViewModel4PrintAll.ConstructDate = PileViewModel4PrintAll.ConstructDate;
                         PileViewModel4PrintAll.CalDesignDepth = PileViewModel4PrintAll.DesignBottom - PileViewModel4PrintAll.DesignTop;
 
                         PileViewModel4PrintAll.WaterConsumption = PileViewModel4PrintAll.SourceGatherDataList.Last().WflowTotal;
@@ -915,8 +898,7 @@ namespace PileManagerClient
 
                     foreach (var path in curveFilePaths)
                     {
-                        List<PointInfoDataModel> points = new List<PointInfoDataModel>();
-                        points = ExcelTool.ReadExcelFile(path);
+                        List<PointInfoDataModel> points = ExcelTool.ReadExcelFile(path);
                         TotalMethodParameters.AddRange(points);
 
                     }
@@ -1002,9 +984,7 @@ namespace PileManagerClient
                     // Each pile is read from its own record file.
                     GatherDataDataAccess PrintAllDataAccess = new GatherDataDataAccess(pv.PileFilePath);
 
-                    StatisticPileDataModel dataStatistic = new StatisticPileDataModel();
-
-                    dataStatistic = PrintAllDataAccess.GetTableStatisticData(dataName, true,shapeParaConfig.DataOutputInterval);
+                    StatisticPileDataModel dataStatistic = PrintAllDataAccess.GetTableStatisticData(dataName, true,shapeParaConfig.DataOutputInterval);
 
                     MyStatisticDatas.Add(new StatisticDataModel()
                     {
@@ -1061,11 +1041,9 @@ namespace PileManagerClient
             // Parameter settings are kept to one window: an open ShapePara form is brought forward
             // rather than a second one created.
             FormCollection openedForms = Application.OpenForms;
-            int index = -1;
             bool ExistTag = false;
             foreach (Form item in openedForms)
             {
-                index++;
                 if (item.Name.Equals("ShapePara"))
                 {
                     ExistTag = true;

@@ -79,7 +79,6 @@ namespace PileManagerClient.Excel
             WorksheetPart workSheetPart = document.WorkbookPart.WorksheetParts.Last();
 
             SheetData sheetData = workSheetPart.Worksheet.GetFirstChild<SheetData>();
-            SheetData sheetData_collect = sheetData;
             Worksheet workSheet = workSheetPart.Worksheet;
 
             WorksheetPart workSheetPart2 = document.WorkbookPart.WorksheetParts.Skip(1).First();
@@ -101,21 +100,21 @@ namespace PileManagerClient.Excel
                     // is the fraction of a day. For example, 06:00:00 gives 0.25, so column B
                     // holds a pure time that Excel can subtract.
                     DateTime tm = new DateTime(1,1,1,item.recTime.Hours,item.recTime.Minutes,item.recTime.Seconds);
-                    UpdateValue(workSheet, GetCell(sheetData_collect, string.Format("A{0}", iAggreInitRow)), item.recDate.ToString("dd/MM/yyyy"));
-                    UpdateValue(workSheet, GetCell(sheetData_collect, string.Format("B{0}", iAggreInitRow)), tm.ToOADate());
-                    UpdateValue(workSheet, GetCell(sheetData_collect, string.Format("C{0}", iAggreInitRow)), PointDesignInfosList.Count>0 ? PointDesignInfosList[0].DesTopLevel : 0);
-                    UpdateValue(workSheet, GetCell(sheetData_collect, string.Format("D{0}", iAggreInitRow)), item.current);
+                    UpdateValue(workSheet, GetCell(sheetData, string.Format("A{0}", iAggreInitRow)), item.recDate.ToString("dd/MM/yyyy"));
+                    UpdateValue(workSheet, GetCell(sheetData, string.Format("B{0}", iAggreInitRow)), tm.ToOADate());
+                    UpdateValue(workSheet, GetCell(sheetData, string.Format("C{0}", iAggreInitRow)), PointDesignInfosList.Count>0 ? PointDesignInfosList[0].DesTopLevel : 0);
+                    UpdateValue(workSheet, GetCell(sheetData, string.Format("D{0}", iAggreInitRow)), item.current);
                     // Column E is an elevation: the design top elevation minus the measured depth.
                     // With no design info it falls back to the negated depth. For example, top 5.0
                     // and depth 3.2 give 1.8.
-                    UpdateValue(workSheet, GetCell(sheetData_collect, string.Format("E{0}", iAggreInitRow)), PointDesignInfosList.Count > 0 ? PointDesignInfosList[0].TopElevation - item.depth : 0 - item.depth);
-                    UpdateValue(workSheet, GetCell(sheetData_collect, string.Format("G{0}", iAggreInitRow)), item.pointNo);
-                    UpdateValue(workSheet, GetCell(sheetData_collect, string.Format("H{0}", iAggreInitRow)), item.zoneNo);
+                    UpdateValue(workSheet, GetCell(sheetData, string.Format("E{0}", iAggreInitRow)), PointDesignInfosList.Count > 0 ? PointDesignInfosList[0].TopElevation - item.depth : 0 - item.depth);
+                    UpdateValue(workSheet, GetCell(sheetData, string.Format("G{0}", iAggreInitRow)), item.pointNo);
+                    UpdateValue(workSheet, GetCell(sheetData, string.Format("H{0}", iAggreInitRow)), item.zoneNo);
                     UpdateCellFormula(GetCell(sheetData, string.Format("I{0}", iAggreInitRow)), string.Format("B{0}", iAggreInitRow));
                     UpdateCellFormula(GetCell(sheetData, string.Format("U{0}", iAggreInitRow)), string.Format("D{0}", iAggreInitRow));
-                    UpdateValue(workSheet, GetCell(sheetData_collect, string.Format("V{0}", iAggreInitRow)), PointDesignInfosList.Count > 0 ? PointDesignInfosList[0].TopElevation : 0);
+                    UpdateValue(workSheet, GetCell(sheetData, string.Format("V{0}", iAggreInitRow)), PointDesignInfosList.Count > 0 ? PointDesignInfosList[0].TopElevation : 0);
                     UpdateCellFormula(GetCell(sheetData, string.Format("W{0}", iAggreInitRow)), string.Format("U{0}", iAggreInitRow));
-                    UpdateValue(workSheet, GetCell(sheetData_collect, string.Format("X{0}", iAggreInitRow)), PointDesignInfosList.Count > 0 ? PointDesignInfosList[0].BottomElevation : 0);
+                    UpdateValue(workSheet, GetCell(sheetData, string.Format("X{0}", iAggreInitRow)), PointDesignInfosList.Count > 0 ? PointDesignInfosList[0].BottomElevation : 0);
 
                     // Row 12 has no previous row, so the difference formulas below start at row
                     // 13. Row 12 only gets the S anchor, and its Y12 and Z12 are set after the
@@ -182,12 +181,11 @@ namespace PileManagerClient.Excel
                 UpdateValue(workSheetPart.Worksheet, GetCell(sheetData, "Q3"), PointDesignInfosList[0].TopElevation - PointDesignInfosList[0].BottomElevation);
 
             }
-            var dt = System.DateTime.Now;
-            Random _r = new Random(dt.Millisecond);
+            Random _r = new Random(DateTime.Now.Millisecond);
             // L6 is K6Para scaled by a random factor. Random.Next(98,102) returns 98 to 101, so
             // the factor is 0.98 to 1.01. The seed is the current millisecond, so repeated exports
             // give different L6 values.
-            UpdateValue(workSheet, GetCell(sheetData, "L6"), (double)pileViewModel.K6Para * (double)_r.Next(98,102)/ (double)100);
+            UpdateValue(workSheet, GetCell(sheetData, "L6"), pileViewModel.K6Para * _r.Next(98, 102) / 100);
             UpdateCellFormula(GetCell(sheetData, "K6"), "R3*L6");
             // J6 is the water-flow total consumed over the pile: the last cumulative reading minus
             // the first. It is stored as text with two decimals.
@@ -288,7 +286,6 @@ namespace PileManagerClient.Excel
             WorksheetPart workSheetPart = document.WorkbookPart.WorksheetParts.Last();
 
             SheetData sheetData = workSheetPart.Worksheet.GetFirstChild<SheetData>();
-            SheetData sheetData_collect = sheetData;
             Worksheet workSheet = workSheetPart.Worksheet;
 
             WorksheetPart workSheetPart2 = document.WorkbookPart.WorksheetParts.Skip(1).First();
@@ -304,17 +301,17 @@ namespace PileManagerClient.Excel
                 {
                     TmpCount = 1;
                     DateTime tm = new DateTime(1, 1, 1, item.recTime.Hours, item.recTime.Minutes, item.recTime.Seconds);
-                    UpdateValue(workSheet, GetCell(sheetData_collect, string.Format("A{0}", iAggreInitRow)), item.recDate.ToString("dd/MM/yyyy"));
-                    UpdateValue(workSheet, GetCell(sheetData_collect, string.Format("B{0}", iAggreInitRow)), tm.ToOADate());
-                    UpdateValue(workSheet, GetCell(sheetData_collect, string.Format("C{0}", iAggreInitRow)), PointDesignInfosList.Count > 0 ? PointDesignInfosList[0].DesTopLevel : 0);
-                    UpdateValue(workSheet, GetCell(sheetData_collect, string.Format("D{0}", iAggreInitRow)), item.current);
-                    UpdateValue(workSheet, GetCell(sheetData_collect, string.Format("E{0}", iAggreInitRow)), PointDesignInfosList.Count > 0 ? PointDesignInfosList[0].TopElevation - item.depth : 0 - item.depth);
-                    UpdateValue(workSheet, GetCell(sheetData_collect, string.Format("G{0}", iAggreInitRow)), item.pointNo);
-                    UpdateValue(workSheet, GetCell(sheetData_collect, string.Format("H{0}", iAggreInitRow)), item.zoneNo);
+                    UpdateValue(workSheet, GetCell(sheetData, string.Format("A{0}", iAggreInitRow)), item.recDate.ToString("dd/MM/yyyy"));
+                    UpdateValue(workSheet, GetCell(sheetData, string.Format("B{0}", iAggreInitRow)), tm.ToOADate());
+                    UpdateValue(workSheet, GetCell(sheetData, string.Format("C{0}", iAggreInitRow)), PointDesignInfosList.Count > 0 ? PointDesignInfosList[0].DesTopLevel : 0);
+                    UpdateValue(workSheet, GetCell(sheetData, string.Format("D{0}", iAggreInitRow)), item.current);
+                    UpdateValue(workSheet, GetCell(sheetData, string.Format("E{0}", iAggreInitRow)), PointDesignInfosList.Count > 0 ? PointDesignInfosList[0].TopElevation - item.depth : 0 - item.depth);
+                    UpdateValue(workSheet, GetCell(sheetData, string.Format("G{0}", iAggreInitRow)), item.pointNo);
+                    UpdateValue(workSheet, GetCell(sheetData, string.Format("H{0}", iAggreInitRow)), item.zoneNo);
 
                     UpdateCellFormula(GetCell(sheetData, string.Format("I{0}", iAggreInitRow)), string.Format("B{0}", iAggreInitRow));
-                    UpdateValue(workSheet, GetCell(sheetData_collect, string.Format("V{0}", iAggreInitRow)), PointDesignInfosList.Count > 0 ? PointDesignInfosList[0].TopElevation : 0);
-                    UpdateValue(workSheet, GetCell(sheetData_collect, string.Format("X{0}", iAggreInitRow)), PointDesignInfosList.Count > 0 ? PointDesignInfosList[0].BottomElevation : 0);
+                    UpdateValue(workSheet, GetCell(sheetData, string.Format("V{0}", iAggreInitRow)), PointDesignInfosList.Count > 0 ? PointDesignInfosList[0].TopElevation : 0);
+                    UpdateValue(workSheet, GetCell(sheetData, string.Format("X{0}", iAggreInitRow)), PointDesignInfosList.Count > 0 ? PointDesignInfosList[0].BottomElevation : 0);
                     UpdateCellFormula(GetCell(sheetData, string.Format("U{0}", iAggreInitRow)), string.Format("D{0}", iAggreInitRow));
                     UpdateCellFormula(GetCell(sheetData, string.Format("W{0}", iAggreInitRow)), string.Format("U{0}", iAggreInitRow));
                     if (iAggreInitRow > 12)
@@ -349,9 +346,8 @@ namespace PileManagerClient.Excel
                 UpdateValue(workSheetPart.Worksheet, GetCell(sheetData, "L3"), PointDesignInfosList[0].BottomElevation);
                 UpdateValue(workSheetPart.Worksheet, GetCell(sheetData, "Q3"), PointDesignInfosList[0].TopElevation - PointDesignInfosList[0].BottomElevation);
             }
-            var dt = System.DateTime.Now;
-            Random _r = new Random(dt.Millisecond);
-            UpdateValue(workSheet, GetCell(sheetData, "L6"), (double)pileViewModel.K6Para * (double)_r.Next(98, 102)/ (double)100);
+            Random _r = new Random(DateTime.Now.Millisecond);
+            UpdateValue(workSheet, GetCell(sheetData, "L6"), pileViewModel.K6Para * _r.Next(98, 102) / 100);
             UpdateCellFormula(GetCell(sheetData, "K6"), "R3*L6");
             UpdateValue(workSheet, GetCell(sheetData, "J6"), string.Format("{0}", (pileViewModel.SourceGatherDataList[pileViewModel.SourceGatherDataList.Count - 1].WflowTotal - pileViewModel.SourceGatherDataList[0].WflowTotal).ToString("F2")));
             UpdateCellFormula(GetCell(sheetData, "R1"), string.Format("MAX(E12:E{0})", iAggreInitRow));
@@ -800,7 +796,6 @@ namespace PileManagerClient.Excel
             WorkbookPart workbookPart = document.WorkbookPart;
             WorksheetPart workSheetPart = document.WorkbookPart.WorksheetParts.Last();
             SheetData sheetData = workSheetPart.Worksheet.GetFirstChild<SheetData>();
-            SheetData sheetData_collect = sheetData;
             Worksheet workSheet = workSheetPart.Worksheet;
 
             uint iAggreInitRow = 4; //总体开始行
@@ -808,7 +803,7 @@ namespace PileManagerClient.Excel
             {
                 if (iAggreInitRow == 4)
                 {
-                    UpdateValue(workSheet, GetCell(sheetData_collect, string.Format("C{0}", iAggreInitRow)), tmp.PileName);
+                    UpdateValue(workSheet, GetCell(sheetData, string.Format("C{0}", iAggreInitRow)), tmp.PileName);
                 }
                 else
                 {

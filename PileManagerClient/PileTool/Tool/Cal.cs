@@ -64,16 +64,14 @@ namespace PileTool.Tool
         /// </summary>
         public void GetTheoryRadius(PileViewModel pileViewModel , ref bool ShapeShowEnable )
         {
-            List<GatherDataViewModel> PenetrationDatas = new List<GatherDataViewModel>();
-            List<GatherDataViewModel> compactionDatas = new List<GatherDataViewModel>();
             bool isHasPenetration = false;
             bool isHasCompaction = false;
             int prevSatCount = 0;//上一个开始分段的行号
             int satCount = 0;//当前分段的行号
             // States 0 and 2 count as drilling, state 1 as compacting. Both lists are sorted by
             // depth because segment bounds are read by index.
-            PenetrationDatas = pileViewModel.SourceGatherDataList.OrderBy(c => c.depth).Where(c => c.msState == 0 || c.msState == 2).ToList();   //造孔记录
-            compactionDatas = pileViewModel.SourceGatherDataList.OrderBy(c => c.depth).Where(c => c.msState == 1).ToList(); //密实记录                     
+            List<GatherDataViewModel> PenetrationDatas = pileViewModel.SourceGatherDataList.OrderBy(c => c.depth).Where(c => c.msState == 0 || c.msState == 2).ToList();   //造孔记录
+            List<GatherDataViewModel> compactionDatas = pileViewModel.SourceGatherDataList.OrderBy(c => c.depth).Where(c => c.msState == 1).ToList(); //密实记录                     
             if (PenetrationDatas.Count == 0)
             {
                 MessageBox.Show("未发现数据中有造孔状态，桩径计算仅以密实状态为依据。");
