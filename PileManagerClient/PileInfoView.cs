@@ -676,7 +676,7 @@ namespace PileManagerClient
 
             pileViewModel.NCoordinate = pileViewModel.SourceGatherDataList.Last().NCoordinate;
             pileViewModel.ECoordinate = pileViewModel.SourceGatherDataList.Last().ECoordinate;
-            pileViewModel.machineNo = (pileViewModel.SourceGatherDataList.Last().MachineNo);
+            pileViewModel.machineNo = pileViewModel.SourceGatherDataList.Last().MachineNo;
             pileViewModel.ckCurrent = CKCurrentMin.ToString("f0") + "-" + CKCurrentMax.ToString("f0");
             pileViewModel.GPSX = pileViewModel.SourceGatherDataList.Last().BDSX.ToString("f3");
             pileViewModel.GPSY = pileViewModel.SourceGatherDataList.Last().BDSY.ToString("f3");
@@ -732,7 +732,7 @@ namespace PileManagerClient
 
                 gatherDataViewModel.MainForce = item.MainForce;
                 gatherDataViewModel.PileCode = item.PileCode;
-                gatherDataViewModel.MachineNo = item.machineNo; ;
+                gatherDataViewModel.MachineNo = item.machineNo;
                 gatherDataViewModel.VibroSpeed = item.VibroSpeed;
                 gatherDataViewModel.VibroAccelerate = item.VibroAccelerate;
                 gatherDataViewModel.Power = item.Power;
@@ -875,12 +875,12 @@ namespace PileManagerClient
                 if (ParaDatas.CasingUsed)
                 {
                     //将套管的数据拼接到主数据之后
-                    FileInfo filenaemPath = new FileInfo(filePath);
+                    FileInfo fileInfo = new FileInfo(filePath);
                     String CasingFilePath = String.Empty;
                     // Every .db file in the same folder is checked for a table named after the
                     // pile plus "B", ignoring case. If several files have one, the last file found
                     // wins.
-                    foreach (var file in Directory.GetFiles(filenaemPath.Directory.FullName, "*.db"))
+                    foreach (var file in Directory.GetFiles(fileInfo.Directory.FullName, "*.db"))
                     {
                         IPointInfoDataAccess gatherTmpDataDataAccess = PointInfoDataAccessFactory.GetPointInfoDataAccess(FileSuffix, file);
 
@@ -1029,7 +1029,6 @@ namespace PileManagerClient
             {
                 TimeEnd = TotalMinutes;
             }
-            double TimeDuraiton = TimeEnd - TimeStart;
 
             // Reversed inputs are swapped so that Zoom always gets a start before its end. This
             // zoom only applies to the depth, current and force charts.

@@ -28,35 +28,34 @@ namespace PileManagerClient.Excel
             {
                 Directory.CreateDirectory(exportExcelFilePath);
             }
-            string templateFile = Path.Combine(exportExcelFilePath, "VC Daily Summary " + DateTime.Now.ToString("yyyMMdd") + ".xlsx");
+            string exportFile = Path.Combine(exportExcelFilePath, "VC Daily Summary " + DateTime.Now.ToString("yyyMMdd") + ".xlsx");
             // The overwrite flag means a second export on the same day replaces the earlier file.
-            File.Copy(Path.Combine(Directory.GetCurrentDirectory(), "StatisticTemplate.xlsx"), templateFile, true);
+            File.Copy(Path.Combine(Directory.GetCurrentDirectory(), "StatisticTemplate.xlsx"), exportFile, true);
             // rowIndex is the 1-based row number used in formulas; the 0-based NPOI index is
             // rowIndex - 1, so 8 means template row 7.
             int rowIndex = 8;
             XSSFWorkbook workbook = null;
-            using (FileStream file = File.Open(templateFile, FileMode.Open))
+            using (FileStream file = File.Open(exportFile, FileMode.Open))
             {
                 workbook = new XSSFWorkbook(file);
-                ISheet sheetAt = workbook.GetSheetAt(0);
-                IRow row = sheetAt.GetRow(5);
+                ISheet sheet = workbook.GetSheetAt(0);
+                IRow row = sheet.GetRow(5);
                 ICell cell = row.GetCell(0);
-                DateTime now = DateTime.Now;
-                cell.SetCellValue(string.Format("Summary of VC Record {0}", now.ToString("yyyy-MM-dd")));
+                cell.SetCellValue(string.Format("Summary of VC Record {0}", DateTime.Now.ToString("yyyy-MM-dd")));
 
                 int totalCounts = 1;
                 foreach (StatisticDataModel model in MyStatisticDatas)
                 {
                     // The first record fills template row 7 itself; later ones copy row 7 down to
                     // index rowIndex - 1, keeping its cell styles.
-                    row = rowIndex != 8 ? sheetAt.CopyRow(7, rowIndex - 1) : sheetAt.GetRow(7);
-                    row.GetCell(0).SetCellValue((double)totalCounts);
+                    row = rowIndex != 8 ? sheet.CopyRow(7, rowIndex - 1) : sheet.GetRow(7);
+                    row.GetCell(0).SetCellValue(totalCounts);
                     row.GetCell(1).SetCellValue(DateString + "--ON-VC-"+ string.Format("{0:d3}", totalCounts));
                     row.GetCell(2).SetCellValue(model.PileName);
                     // Only the text before the first '-' is kept; a name without '-' is kept
                     // whole.
-                    string[] strArray = model.PileName.Split(new char[] { '-' });
-                    row.GetCell(4).SetCellValue(strArray[0]);
+                    string[] pileNameParts = model.PileName.Split(new char[] { '-' });
+                    row.GetCell(4).SetCellValue(pileNameParts[0]);
                     row.GetCell(5).SetCellValue("E1");
                     row.GetCell(6).SetCellValue(model.StartTime);
                     row.GetCell(7).SetCellValue(model.EndTime);
@@ -82,16 +81,16 @@ namespace PileManagerClient.Excel
                 rowIndex--;
                 // Row 990 of the template is moved directly under the data, then its original is
                 // removed.
-                sheetAt.CopyRow(990, rowIndex++);
-                sheetAt.RemoveRow(sheetAt.GetRow(990));
+                sheet.CopyRow(990, rowIndex);
+                sheet.RemoveRow(sheet.GetRow(990));
             }
             // The read stream above is already closed; Create truncates the copied file before
             // writing.
-            using (FileStream stream2 = new FileStream(templateFile, FileMode.Create))
+            using (FileStream stream = new FileStream(exportFile, FileMode.Create))
             {
-                workbook.Write(stream2);
+                workbook.Write(stream);
             }
-            Process.Start(templateFile);
+            Process.Start(exportFile);
         }
 
         public void GenerateStatisticData(List<StatisticDataModel> MyStatisticDatas)
@@ -101,24 +100,23 @@ namespace PileManagerClient.Excel
             {
                 Directory.CreateDirectory(exportExcelFilePath);
             }
-            string templateFile = Path.Combine(exportExcelFilePath, "Daily Summary " + DateTime.Now.ToString("yyyMMdd") + ".xlsx");
-            File.Copy(Path.Combine(Directory.GetCurrentDirectory(), "StatisticTemplate.xlsx"), templateFile, true);
+            string exportFile = Path.Combine(exportExcelFilePath, "Daily Summary " + DateTime.Now.ToString("yyyMMdd") + ".xlsx");
+            File.Copy(Path.Combine(Directory.GetCurrentDirectory(), "StatisticTemplate.xlsx"), exportFile, true);
             // Records start at 1-based row 3, i.e. 0-based template row 2.
             int rowIndex = 3;
             XSSFWorkbook workbook = null;
-            using (FileStream file = File.Open(templateFile, FileMode.Open))
+            using (FileStream file = File.Open(exportFile, FileMode.Open))
             {
                 workbook = new XSSFWorkbook(file);
-                ISheet sheetAt = workbook.GetSheetAt(0);
-                IRow row = sheetAt.GetRow(0);
+                ISheet sheet = workbook.GetSheetAt(0);
+                IRow row = sheet.GetRow(0);
                 ICell cell = row.GetCell(0);
-                DateTime now = DateTime.Now;
-                cell.SetCellValue(string.Format("Summary of Record {0}", now.ToString("yyyy-MM-dd")));
+                cell.SetCellValue(string.Format("Summary of Record {0}", DateTime.Now.ToString("yyyy-MM-dd")));
                 int totalCounts = 1;
                 foreach (StatisticDataModel model in MyStatisticDatas)
                 {
-                    row = rowIndex != 3 ? sheetAt.CopyRow(2, rowIndex - 1) : sheetAt.GetRow(2);
-                    row.GetCell(0).SetCellValue((double)totalCounts);                                                       //编号
+                    row = rowIndex != 3 ? sheet.CopyRow(2, rowIndex - 1) : sheet.GetRow(2);
+                    row.GetCell(0).SetCellValue(totalCounts);                                                       //编号
                     row.GetCell(1).SetCellValue(model.PileName);                                                            //桩名称
                     // DateTime.Parse uses the current culture and throws on unparsable times.
                     row.GetCell(2).SetCellValue(DateTime.Parse(model.StartTime).ToString("yyyy/MM/dd"));                    //施工日期
@@ -131,11 +129,11 @@ namespace PileManagerClient.Excel
                     totalCounts++;
                 }
             }
-            using (FileStream stream2 = new FileStream(templateFile, FileMode.Create))
+            using (FileStream stream = new FileStream(exportFile, FileMode.Create))
             {
-                workbook.Write(stream2);
+                workbook.Write(stream);
             }
-            Process.Start(templateFile);
+            Process.Start(exportFile);
         }
 
     }
